@@ -1,0 +1,26 @@
+using System;
+using System.Windows;
+using System.Windows.Forms;
+
+using ACSG;
+
+namespace Avanti
+{
+    [Serializable]
+    public class VoxelSet
+    {
+        public byte[] Material;
+        public int[] VoxelX;
+        public int[] VoxelY;
+        public int[] VoxelZ;
+
+        public void CopyToClipboard()
+        {
+            DataFormats.Format VoxelSetFormat = DataFormats.GetFormat(typeof(VoxelSet).FullName);
+            IDataObject Serializer = new DataObject();
+            Serializer.SetData(VoxelSetFormat.Name, false, this);
+
+            Clipboard.SetDataObject(Serializer, false);
+        }
+    }
+}
