@@ -359,7 +359,7 @@ namespace Avanti
             uiResultViewport.SetCameraOrientation((float)0.0, (float)0.0, (float)1.0, (float)0.0, (float)1.0, (float)0.0);
             uiResultViewport.SetCameraOrientation((float)0.0, (float)0.0, (float)1.0, (float)0.0, (float)1.0, (float)0.0);
 
-            uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.mvpNavigationOrbit;
+            uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyOrbit;
 
             // From here on, Resize re-runs the layout.
             isFormInitialized = true;
@@ -1178,13 +1178,13 @@ namespace Avanti
                 switch (ts.Tag.ToString())
                 {
                     case "Orbit":
-                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.mvpNavigationOrbit;
+                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyOrbit;
                         break;
                     case "Pan":
-                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.mvpNavigationPan;
+                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyPan;
                         break;
                     case "Zoom":
-                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.mvpNavigationZoom;
+                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyZoom;
                         break;
                     case "ZoomExtents":
                         if (mcsResultShape != null)
@@ -1212,7 +1212,7 @@ namespace Avanti
 
         private void uiOKButton_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("save it");
+            DialogResult = DialogResult.OK;
             Close();
         }
 

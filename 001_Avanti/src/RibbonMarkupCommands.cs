@@ -52,6 +52,7 @@ namespace Avanti
         uiExportMinecraftButton = 3212,
         uiImport3DButton = 3251,
         uiExport3DButton = 3252,
+        uiImportImageButton = 3253,
 
         uiShowGridButton = 3311,
         uiSolidBlocksButton = 3312,

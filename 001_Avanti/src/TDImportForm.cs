@@ -276,6 +276,8 @@ namespace Avanti
 		private readonly byte currentBlockID;
 		//CSGShape to hold the current scene.
 		private readonly CSGShape destinationShape;
+		//The 3D file to import.
+		private readonly string importPath;
 		//Prevent OnResize from firing before the form is fully initialized.
 		private bool isFormInitialized;
 		//The CSG shape to hold the voxelized result.
@@ -314,6 +316,7 @@ namespace Avanti
 			this.uiBuildButton.Click += new EventHandler(this.uiBuildButton_Click);
 			this.destinationShape = destinationShape;
 			this.currentBlockID = currentBlockID;
+			this.importPath = importPath;
 		}
 		
 		//The shape the 3D importer displays in the result viewport.
@@ -401,14 +404,16 @@ namespace Avanti
 			this.samplingPositioningGroup.i_Hide = true;
 			this.samplingShape = SharedVariables.CSceneGraph.CreateShape();
 			this.samplingPositioningGroup.AddShape(this.samplingShape);
+			this.sourceShape.LoadFromFile(this.importPath);
+			this.samplingShape.LoadFromFile(this.importPath);
 			
 			//Set up all viewport views.
 			this.uiResultViewport.SetCameraOrientation(0, 0, 1, 0, 1, 0);
 			this.uiResultViewport.SetCameraOrientation(0, 0, 1, 0, 1, 0);
 			
 			//Set up orbit navigation.
-			this.uiSourceViewport.NavigationMode = CVPNavigationMode.cCVPOrbit;
-			this.uiResultViewport.NavigationMode = CVPNavigationMode.cCVPOrbit;
+			this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
+			this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
 		}
 		
 		//Update positioning of controls within the form, usually after a resize event.
@@ -881,24 +886,24 @@ namespace Avanti
 					// state.
 					case "Orbit":
 					{
-						this.uiSourceViewport.NavigationMode = CVPNavigationMode.cCVPOrbit;
-						this.uiResultViewport.NavigationMode = CVPNavigationMode.cCVPOrbit;
+						this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
+						this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
 						this.uiMainToolStripPanButton.Checked = false;
 						this.uiMainToolStripZoomButton.Checked = false;
 						break;
 					}
 					case "Pan":
 					{
-						this.uiSourceViewport.NavigationMode = CVPNavigationMode.cCVPPan;
-						this.uiResultViewport.NavigationMode = CVPNavigationMode.cCVPPan;
+						this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyPan;
+						this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyPan;
 						this.uiMainToolStripOrbitButton.Checked = false;
 						this.uiMainToolStripZoomButton.Checked = false;
 						break;
 					}
 					case "Zoom":
 					{
-						this.uiSourceViewport.NavigationMode = CVPNavigationMode.cCVPZoom;
-						this.uiResultViewport.NavigationMode = CVPNavigationMode.cCVPZoom;
+						this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyZoom;
+						this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyZoom;
 						this.uiMainToolStripOrbitButton.Checked = false;
 						this.uiMainToolStripPanButton.Checked = false;
 						break;

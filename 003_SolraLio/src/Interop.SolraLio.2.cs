@@ -576,5 +576,30 @@ namespace SolraLio {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809542)]
         public virtual extern void GetDepthBufferLine([In()] [Out()] ref byte[] ByteDepth, [In()] [Out()] ref int Extent, [In()] [Out()] ref int Line);
+        public virtual extern CVPNavigationMode NavigationMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern ACSG.CSGProjectionType ProjectionType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern ACSG.CSGRenderMode RenderMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern float BackClippingPlane { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern float FieldOfView { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern event __Viewport_CameraMovedEventHandler CameraMoved;
+        public virtual extern event __Viewport_ClickEventHandler Click;
+        public virtual extern event __Viewport_DblClickEventHandler DblClick;
+        public virtual extern event __Viewport_MouseDownEventHandler MouseDown;
+        public virtual extern event __Viewport_MouseUpEventHandler MouseUp;
+        public virtual extern event __Viewport_MouseMoveEventHandler MouseMove;
+        public virtual extern event __Viewport_SurfaceAvailableEventHandler SurfaceAvailable;
+        public virtual extern event __Viewport_UpdatePositionsEventHandler UpdatePositions;
+        public virtual extern event __Viewport_BeginNavigatingEventHandler BeginNavigating;
+        public virtual extern event __Viewport_EndNavigatingEventHandler EndNavigating;
+        public virtual extern event __Viewport_NavigationControlCreatedEventHandler NavigationControlCreated;
+        public virtual extern event __Viewport_DeviceChangedEventHandler DeviceChanged;
+        public virtual extern event __Viewport_OSBViewHoverEventHandler OSBViewHover;
+        public virtual extern event __Viewport_OSBViewClickEventHandler OSBViewClick;
+        public virtual extern event __Viewport_OSBViewRestoreEventHandler OSBViewRestore;
+        public virtual extern event __Viewport_OSBEditHoverEventHandler OSBEditHover;
+        public virtual extern event __Viewport_OSBEditClickEventHandler OSBEditClick;
+        public virtual extern event __Viewport_RenderBeginSceneEventHandler RenderBeginScene;
+        public virtual extern event __Viewport_RenderEndSceneEventHandler RenderEndScene;
+        public virtual extern event __Viewport_EasyNavigationMouseMoveEventHandler EasyNavigationMouseMove;
     }
 }

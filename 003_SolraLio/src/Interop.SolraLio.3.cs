@@ -166,6 +166,15 @@ namespace SolraLio
   	    [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809542)]
         void GetDepthBufferLine(ref byte[] ByteDepth, ref int Extent, ref int Line);
+        /// <summary>
+        /// The mouse tool, the projection and render mode, the depth of the view and its field of
+        /// view.
+        /// </summary>
+        CVPNavigationMode NavigationMode { get; set; }
+        ACSG.CSGProjectionType ProjectionType { get; set; }
+        ACSG.CSGRenderMode RenderMode { get; set; }
+        float BackClippingPlane { get; set; }
+        float FieldOfView { get; set; }
     }
     
     /// <summary>
