@@ -66,6 +66,8 @@ namespace Avanti.Tests
             // releases the connection point: a managed one is refused as no COM object.
             Assert.Throws<ArgumentException>(() => events.Click -= click);
             Assert.Equal(3, connectionPoints.Unadvised);
+            // Its finalizer would try the same release.
+            GC.SuppressFinalize(events);
         }
     }
 }
