@@ -1126,19 +1126,19 @@ namespace Avanti
                     // Quad in the Y=0 plane. V runs from +Z to -Z, matching the top view's depth
                     // order in IdentifyVoxelsFromTextures.
                     vecLeft = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, nImageHeight / 2);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
                     face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
                     vecLeft = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, nImageHeight / 2);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
                     face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
                     vecLeft = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
                     face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
                     vecLeft = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
                     face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
 
@@ -1175,7 +1175,7 @@ namespace Avanti
             {
                 var ts = (ToolStripItem)sender;
 
-                switch (ts.Tag.ToString())
+                switch (ts.Tag?.ToString())
                 {
                     case "Orbit":
                         uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyOrbit;

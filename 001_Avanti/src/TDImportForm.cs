@@ -474,7 +474,7 @@ namespace Avanti
 			{
 				resultMaxExtent = 1;
 			}
-			this.uiSamplingViewport.ProjectionType = CSGProjectionType.cCSGPerspective;
+			this.uiSamplingViewport.ProjectionType = CSGProjectionType.cCSGOrthogonal;
 			this.uiSamplingViewport.RenderMode = CSGRenderMode.cCSGRenderDepth;
 			this.uiSamplingViewport.Left = 0;
 			// The viewport sits at the bottom edge of the client area, outside the visible region;

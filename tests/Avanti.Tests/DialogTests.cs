@@ -127,6 +127,8 @@ namespace Avanti.Tests
                 using (ImageImportForm imageImport = new ImageImportForm())
                 {
                     imageImport.Initialize();
+                    imageImport.Show();
+                    imageImport.uiMainToolStripDivider0.PerformClick();
                     // The side view's first columns are the far depths: columns 0..3 of 8 keep Z 0..3.
                     Build(imageImport, Silhouette(8, 4, new Rectangle(2, 1, 2, 2)), Silhouette(8, 4, new Rectangle(0, 0, 4, 4)));
 
@@ -156,6 +158,8 @@ namespace Avanti.Tests
                     importForm.Initialize();
                     Assert.Equal(2, importForm.SourcShape.GetBoundingBox().Max.Y);
                     importForm.Show();
+                    // One depth pixel per voxel column needs parallel rays.
+                    Assert.Equal(CSGProjectionType.cCSGOrthogonal, importForm.uiSamplingViewport.ProjectionType);
                     importForm.uiOKButton.PerformClick();
                 }
                 destination.GetSelection(0, CSGSelectionType.cCSGSelectionVoxel, ref selection);

@@ -36,6 +36,12 @@ namespace Avanti.Tests
             mruList.Add(@"C:\b", false);
             mruList.Add(@"C:\p", false);
             Assert.Equal(new[] { @"TC:\p", @"FC:\b", @"FC:\c" }, Entries(recentItems));
+
+            // Below a full list of pinned entries, a new unpinned one is the one trimmed.
+            mruList.Add(@"C:\b", true);
+            mruList.Add(@"C:\c", true);
+            mruList.Add(@"C:\d", false);
+            Assert.Equal(new[] { @"TC:\c", @"TC:\b", @"TC:\p" }, Entries(recentItems));
         }
 
         [Fact]
