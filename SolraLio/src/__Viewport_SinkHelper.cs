@@ -97,14 +97,14 @@ namespace SolraLio
 		/// Arguments are passed by ref straight through, so a handler that assigns to one writes
 		/// the value back to the COM caller.
 		/// </summary>
-		public void CameraMoved(ref float a, ref float b, ref float c, ref float d, ref float e, ref float f, ref float g, ref float h, ref float i)
+		public void CameraMoved(ref float PositionX, ref float PositionY, ref float PositionZ, ref float OrientationDirX, ref float OrientationDirY, ref float OrientationDirZ, ref float OrientationUpX, ref float OrientationUpY, ref float OrientationUpZ)
 		{
 			// The null check lets the viewport raise events nobody subscribed to without a
 			// NullReferenceException. The field is read once for the check and again for the call,
 			// so clearing it on another thread in between would fault.
 			if (m_CameraMovedDelegate != null)
 			{
-				m_CameraMovedDelegate(ref a, ref b, ref c, ref d, ref e, ref f, ref g, ref h, ref i);
+				m_CameraMovedDelegate(ref PositionX, ref PositionY, ref PositionZ, ref OrientationDirX, ref OrientationDirY, ref OrientationDirZ, ref OrientationUpX, ref OrientationUpY, ref OrientationUpZ);
 			}
 		}
 		
@@ -124,27 +124,27 @@ namespace SolraLio
 			}
 		}
 		
-		public void MouseDown(ref short a, ref short b, ref float c, ref float d)
+		public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
 		{
 			if (m_MouseDownDelegate != null)
 			{
-				m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+				m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
 			}
 		}
 		
-		public void MouseUp(ref short a, ref short b, ref float c, ref float d)
+		public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
 		{
 			if (m_MouseUpDelegate != null)
 			{
-				m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+				m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
 			}
 		}
 		
-		public void MouseMove(ref short a, ref short b, ref float c, ref float d)
+		public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
 		{
 			if (m_MouseMoveDelegate != null)
 			{
-				m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+				m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
 			}
 		}
 		
@@ -164,11 +164,11 @@ namespace SolraLio
 			}
 		}
 		
-		public void BeginNavigating(ref int a)
+		public void BeginNavigating(ref int udtNavControl)
 		{
 			if (m_BeginNavigatingDelegate != null)
 			{
-				m_BeginNavigatingDelegate(ref a);
+				m_BeginNavigatingDelegate(ref udtNavControl);
 			}
 		}
 		
@@ -183,11 +183,11 @@ namespace SolraLio
 		/// <summary>
 		/// The projection type argument comes from the ACSG library and is forwarded unchanged.
 		/// </summary>
-		public void NavigationControlCreated(ref int a, ref CSGProjectionType b, ref float c, ref float d)
+		public void NavigationControlCreated(ref int lView, ref CSGProjectionType udtProjectionType, ref float sFieldofView, ref float sFrontClippingPlane)
 		{
 			if (m_NavigationControlCreatedDelegate != null)
 			{
-				m_NavigationControlCreatedDelegate(ref a, ref b, ref c, ref d);
+				m_NavigationControlCreatedDelegate(ref lView, ref udtProjectionType, ref sFieldofView, ref sFrontClippingPlane);
 			}
 		}
 		
@@ -199,43 +199,43 @@ namespace SolraLio
 			}
 		}
 		
-		public void OSBViewHover(ref int a, ref int b)
+		public void OSBViewHover(ref int View, ref int ID)
 		{
 			if (m_OSBViewHoverDelegate != null)
 			{
-				m_OSBViewHoverDelegate(ref a, ref b);
+				m_OSBViewHoverDelegate(ref View, ref ID);
 			}
 		}
 		
-		public void OSBViewClick(ref int a, ref int b)
+		public void OSBViewClick(ref int View, ref int ID)
 		{
 			if (m_OSBViewClickDelegate != null)
 			{
-				m_OSBViewClickDelegate(ref a, ref b);
+				m_OSBViewClickDelegate(ref View, ref ID);
 			}
 		}
 		
-		public void OSBViewRestore(ref int a, ref int b)
+		public void OSBViewRestore(ref int View, ref int OptionGroup)
 		{
 			if (m_OSBViewRestoreDelegate != null)
 			{
-				m_OSBViewRestoreDelegate(ref a, ref b);
+				m_OSBViewRestoreDelegate(ref View, ref OptionGroup);
 			}
 		}
 		
-		public void OSBEditHover(ref int a, ref int b)
+		public void OSBEditHover(ref int View, ref int ID)
 		{
 			if (m_OSBEditHoverDelegate != null)
 			{
-				m_OSBEditHoverDelegate(ref a, ref b);
+				m_OSBEditHoverDelegate(ref View, ref ID);
 			}
 		}
 		
-		public void OSBEditClick(ref int a, ref int b)
+		public void OSBEditClick(ref int View, ref int ID)
 		{
 			if (m_OSBEditClickDelegate != null)
 			{
-				m_OSBEditClickDelegate(ref a, ref b);
+				m_OSBEditClickDelegate(ref View, ref ID);
 			}
 		}
 		
@@ -259,11 +259,11 @@ namespace SolraLio
 		/// Same argument shape as MouseMove, but routed to its own delegate, so easy-navigation
 		/// moves reach only handlers bound to this event.
 		/// </summary>
-		public void EasyNavigationMouseMove(ref short a, ref short b, ref float c, ref float d)
+		public void EasyNavigationMouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
 		{
 			if (m_EasyNavigationMouseMoveDelegate != null)
 			{
-				m_EasyNavigationMouseMoveDelegate(ref a, ref b, ref c, ref d);
+				m_EasyNavigationMouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
 			}
 		}
 	}
