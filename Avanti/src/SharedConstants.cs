@@ -16,7 +16,7 @@ namespace Avanti
         /// <summary>
         /// 65535, the largest value an unsigned 16-bit index can hold.
         /// </summary>
-        public const int CSGMaxIntegerIndex = (int)UInt16.MaxValue;
+        public const int CSGMaxIntegerIndex = UInt16.MaxValue;
         public const Single CSGPI = 3.1415926535897932384626433832795f;
         public const Single CSGSmallEpsilon = 0.0001f;
         public const int CSGStackChunkMax = CSGStackChunkSize - 1;

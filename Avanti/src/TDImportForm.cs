@@ -324,9 +324,7 @@ namespace Avanti
 		{
 			get
 			{
-				CSGShape resultShapeRet = default(CSGShape);
-				resultShapeRet = this.resultShape;
-				return resultShapeRet;
+				return this.resultShape;
 			}
 		}
 		//The shape that holds the voxel lattice.
@@ -334,30 +332,26 @@ namespace Avanti
 		{
 			get
 			{
-				CSGShape samplingShapeRet = default(CSGShape);
-				samplingShapeRet = this.samplingShape;
-				return samplingShapeRet;
+				return this.samplingShape;
 			}
 		}
 		//The shape the 3D importer displays in the source viewport.
-		public CSGShape SourcShape
+		public CSGShape SourceShape
 		{
 			get
 			{
-				CSGShape SourceShapeRet = default(CSGShape);
-				SourceShapeRet = this.sourceShape;
-				return SourceShapeRet;
+				return this.sourceShape;
 			}
 		}
 		
 		//Set up the scene groups and shapes displayed in the viewports.
 		public void Initialize()
 		{
-			CSGGroup samplingGroup = default(CSGGroup);
-			CSGGroup samplingShapeGroup = default(CSGGroup);
 			CSGGroup sourceGroup = default(CSGGroup);
 			CSGGroup sourceShapeGroup = default(CSGGroup);
 			CSGGroup resultGroup = default(CSGGroup);
+			CSGGroup resultShapeGroup = default(CSGGroup);
+			CSGGroup samplingGroup = default(CSGGroup);
 			
 			// IMPORTANT NOTE: This method MUST be called after InitializeComponent.
 			
@@ -368,7 +362,7 @@ namespace Avanti
 			//Position the form at the top center of the screen.
 			this.Top = 0;
 			// Integer halves center the form horizontally on the primary screen.
-			this.Left = Convert.ToInt32(Screen.PrimaryScreen.Bounds.Width / 2 - this.Width / 2);
+			this.Left = Screen.PrimaryScreen.Bounds.Width / 2 - this.Width / 2;
 			
 			//Position the result viewport.
 			this.uiResultViewport.Left = 0;
@@ -377,30 +371,30 @@ namespace Avanti
 			this.uiResultViewport.Height = Convert.ToInt32(this.ClientRectangle.Width * 0.44);
 			
 			//Set up the model viewer's geometry.
-			samplingGroup = SharedVariables.CSceneGraph.CreateGroup(null);
-			this.uiSourceViewport.SetSceneDetails(SharedVariables.CSceneGraph, samplingGroup);
-			samplingGroup.i_Hide = true;
-			SharedVariables.CSceneGraph.x_Functions.InitializeLights(samplingGroup, Convert.ToSingle(0.5), false);
-			samplingShapeGroup = SharedVariables.CSceneGraph.CreateGroup(samplingGroup);
-			samplingShapeGroup.i_Hide = true;
-			this.sourceShape = SharedVariables.CSceneGraph.CreateShape();
-			samplingShapeGroup.AddShape(this.sourceShape);
-			
-			//Set up the voxelization geometry.
 			sourceGroup = SharedVariables.CSceneGraph.CreateGroup(null);
-			this.uiResultViewport.SetSceneDetails(SharedVariables.CSceneGraph, sourceGroup);
+			this.uiSourceViewport.SetSceneDetails(SharedVariables.CSceneGraph, sourceGroup);
 			sourceGroup.i_Hide = true;
-			SharedVariables.CSceneGraph.x_Functions.InitializeLights(sourceGroup, Convert.ToSingle(0.5), false);
+			SharedVariables.CSceneGraph.x_Functions.InitializeLights(sourceGroup, 0.5f, false);
 			sourceShapeGroup = SharedVariables.CSceneGraph.CreateGroup(sourceGroup);
 			sourceShapeGroup.i_Hide = true;
+			this.sourceShape = SharedVariables.CSceneGraph.CreateShape();
+			sourceShapeGroup.AddShape(this.sourceShape);
+			
+			//Set up the voxelization geometry.
+			resultGroup = SharedVariables.CSceneGraph.CreateGroup(null);
+			this.uiResultViewport.SetSceneDetails(SharedVariables.CSceneGraph, resultGroup);
+			resultGroup.i_Hide = true;
+			SharedVariables.CSceneGraph.x_Functions.InitializeLights(resultGroup, 0.5f, false);
+			resultShapeGroup = SharedVariables.CSceneGraph.CreateGroup(resultGroup);
+			resultShapeGroup.i_Hide = true;
 			this.resultShape = SharedVariables.CSceneGraph.CreateShape();
-			sourceShapeGroup.AddShape(this.resultShape);
+			resultShapeGroup.AddShape(this.resultShape);
 			
 			//Set up the lattice camera geometry.
-			resultGroup = SharedVariables.CSceneGraph.CreateGroup(null);
-			this.uiSamplingViewport.SetSceneDetails(SharedVariables.CSceneGraph, resultGroup);
-			resultGroup.i_Hide = true;
-			this.samplingPositioningGroup = SharedVariables.CSceneGraph.CreateGroup(resultGroup);
+			samplingGroup = SharedVariables.CSceneGraph.CreateGroup(null);
+			this.uiSamplingViewport.SetSceneDetails(SharedVariables.CSceneGraph, samplingGroup);
+			samplingGroup.i_Hide = true;
+			this.samplingPositioningGroup = SharedVariables.CSceneGraph.CreateGroup(samplingGroup);
 			this.samplingPositioningGroup.i_Hide = true;
 			this.samplingShape = SharedVariables.CSceneGraph.CreateShape();
 			this.samplingPositioningGroup.AddShape(this.samplingShape);
@@ -430,7 +424,7 @@ namespace Avanti
 			this.uiSourceViewport.Left = 0;
 			// The width is half the client width minus one; the result viewport starts two pixels
 			// to the right.
-			this.uiSourceViewport.Width = Convert.ToInt32((this.ClientRectangle.Width - 1) / 2);
+			this.uiSourceViewport.Width = (this.ClientRectangle.Width - 1) / 2;
 			this.uiSourceViewport.Height = this.ClientRectangle.Height - this.uiMainToolStrip.Height - this.uiTrackBarDetailLevel.Height - 3;
 			this.uiSourceViewport.RenderAllViews();
 			
@@ -464,7 +458,7 @@ namespace Avanti
 			{
 				modelMaxExtent = boundingBox.Max.Z - boundingBox.Min.Z;
 			}
-			resultMaxExtent =(float) Math.Ceiling((double)(modelMaxExtent * this.uiTrackBarDetailLevel.Value));
+			resultMaxExtent = (float)Math.Ceiling(modelMaxExtent * this.uiTrackBarDetailLevel.Value);
 			// The voxel count is always odd. 25.3 ceils to 26, and 26 / 2 * 2 + 1 gives 27, while
 			// 25 stays 25.
 			resultMaxExtent = Convert.ToInt32(resultMaxExtent) / 2 * 2 + 1;
@@ -490,12 +484,12 @@ namespace Avanti
 			this.uiSamplingViewport.RenderAllViews();
 			// FieldOfView is half the back plane, so FieldOfView * 2 later equals
 			// BackClippingPlane.
-			this.uiSamplingViewport.FieldOfView = (float) (this.uiSamplingViewport.BackClippingPlane / 2);
+			this.uiSamplingViewport.FieldOfView = this.uiSamplingViewport.BackClippingPlane / 2;
 			this.uiSamplingViewport.SetCameraOrientation(0, 0, 1, 0, 1, 0);
 			this.uiSamplingViewport.SetCameraPosition(0, 0, 0);
 			// The model moves forward by half the sampled depth, so it sits midway between the
 			// camera and the back clipping plane.
-			samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, 0, (float)(this.uiSamplingViewport.BackClippingPlane / 2));
+			samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, 0, this.uiSamplingViewport.BackClippingPlane / 2);
 			this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
 			this.uiSamplingViewport.RenderAllViews();
 		}
@@ -604,7 +598,7 @@ namespace Avanti
 							// Each depth pixel is two bytes, low byte first. The 16-bit value is
 							// scaled to 0..1 by 65535, so bytes 0x00, 0x80 give 32768/65535, about
 							// 0.5.
-							var depth = Convert.ToSingle(Convert.ToInt32(voxelDepthLine[(voxelX * 2) + 1]) * 256 + Convert.ToInt32(voxelDepthLine[(voxelX * 2) + 0])) / 65535;
+							var depth = (voxelDepthLine[(voxelX * 2) + 1] * 256 + voxelDepthLine[(voxelX * 2) + 0]) / 65535f;
 							this.uiSamplingViewport.ViewportInverseTransform(0, voxelX, voxelY, depth, ref midX, ref midY, ref midZ);
 							int layeredIndex = 0;
 							if (orientationIndex == 0)
@@ -616,7 +610,7 @@ namespace Avanti
 								// midZ at half of voxelDepth with extent 27 gives 13.5 - 1.9 =
 								// 11.6, ceiling 12, so layers 0..11 are marked. The count must
 								// stay at most voxelExtent or the index leaves the array.
-								for (; layeredIndex <= Math.Ceiling((double)(midZ / voxelDepth * detailedVoxelSize - fillFront)) - 1; layeredIndex++)
+								for (; layeredIndex <= Math.Ceiling(midZ / voxelDepth * detailedVoxelSize - fillFront) - 1; layeredIndex++)
 								{
 									voxelList[voxelX, voxelY, layeredIndex] = 1;
 								}
@@ -633,7 +627,7 @@ namespace Avanti
 									orientationMatrixX = voxelExtent - voxelX - 1;
 									orientationMatrixZ = voxelExtent - 1;
 									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling((double)(-midZ / voxelDepth * detailedVoxelSize - fillRear)) - 1; layeredIndex++)
+									for (; layeredIndex <= Math.Ceiling(-midZ / voxelDepth * detailedVoxelSize - fillRear) - 1; layeredIndex++)
 									{
 										voxelList[orientationMatrixX, voxelY, orientationMatrixZ - layeredIndex] = 1;
 									}
@@ -644,7 +638,7 @@ namespace Avanti
 									// layers grow from X = 0.
 									orientationMatrixZ = voxelExtent - voxelX - 1;
 									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling((double)(midX / voxelDepth * detailedVoxelSize - fillLeft)) - 1; layeredIndex++)
+									for (; layeredIndex <= Math.Ceiling(midX / voxelDepth * detailedVoxelSize - fillLeft) - 1; layeredIndex++)
 									{
 										voxelList[layeredIndex, voxelY, orientationMatrixZ] = 1;
 									}
@@ -653,7 +647,7 @@ namespace Avanti
 								{
 									orientationMatrixX = voxelExtent - 1;
 									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling((double)(-midX / voxelDepth * detailedVoxelSize - fillRight)) - 1; layeredIndex++)
+									for (; layeredIndex <= Math.Ceiling(-midX / voxelDepth * detailedVoxelSize - fillRight) - 1; layeredIndex++)
 									{
 										voxelList[orientationMatrixX - layeredIndex, voxelY, voxelX] = 1;
 									}
@@ -664,7 +658,7 @@ namespace Avanti
 									// pixel rows mapping to Z.
 									int orientationMatrixY = voxelExtent - 1;
 									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling((double)(-midY / voxelDepth * detailedVoxelSize - fillTop)) - 1; layeredIndex++)
+									for (; layeredIndex <= Math.Ceiling(-midY / voxelDepth * detailedVoxelSize - fillTop) - 1; layeredIndex++)
 									{
 										voxelList[voxelX, orientationMatrixY - layeredIndex, voxelY] = 1;
 									}
@@ -675,7 +669,7 @@ namespace Avanti
 									// grow from Y = 0.
 									orientationMatrixZ = voxelExtent - voxelY - 1;
 									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling((double)(midY / voxelDepth * detailedVoxelSize - fillBottom)) - 1; layeredIndex++)
+									for (; layeredIndex <= Math.Ceiling(midY / voxelDepth * detailedVoxelSize - fillBottom) - 1; layeredIndex++)
 									{
 										voxelList[voxelX, layeredIndex, orientationMatrixZ] = 1;
 									}
@@ -703,57 +697,57 @@ namespace Avanti
 				
 				// The grid is centered on the origin, minus half its width. The added constant
 				// keeps minDims positive for any int grid size, so the % 16 below yields 0..15.
-				minDims.X = -voxelShapeWidth / 2 + 1073741952;
-				minDims.Y = Convert.ToInt32(-voxelShapeHeight / 2 + 1073741952);
-				minDims.Z = Convert.ToInt32(-voxelShapeDepth / 2 + 1073741952);
+				minDims.X = -voxelShapeWidth / 2 + SharedConstants.CSGVoxelShapePointOffset;
+				minDims.Y = -voxelShapeHeight / 2 + SharedConstants.CSGVoxelShapePointOffset;
+				minDims.Z = -voxelShapeDepth / 2 + SharedConstants.CSGVoxelShapePointOffset;
 				
 				// startingPosition is 0 or negative, so the first chunk begins before index 0 and
 				// chunk origins land on multiples of 16 in shape coordinates. For width 27,
 				// minDims.X % 16 is 3, so scanning starts at -3.
-				startingPosition.X = -(minDims.X % 16);
-				startingPosition.Y = -(minDims.Y % 16);
-				startingPosition.Z = -(minDims.Z % 16);
+				startingPosition.X = -(minDims.X % SharedConstants.CSGChunkSize);
+				startingPosition.Y = -(minDims.Y % SharedConstants.CSGChunkSize);
+				startingPosition.Z = -(minDims.Z % SharedConstants.CSGChunkSize);
 				
-				for (voxelX = startingPosition.X; voxelX <= voxelShapeWidth - 1; voxelX += 16)
+				for (voxelX = startingPosition.X; voxelX <= voxelShapeWidth - 1; voxelX += SharedConstants.CSGChunkSize)
 				{
 					int voxelY = 0;
-					for (voxelY = startingPosition.Y; voxelY <= voxelShapeHeight - 1; voxelY += 16)
+					for (voxelY = startingPosition.Y; voxelY <= voxelShapeHeight - 1; voxelY += SharedConstants.CSGChunkSize)
 					{
 						int voxelZ = 0;
-						for (voxelZ = startingPosition.Z; voxelZ <= voxelShapeDepth - 1; voxelZ += 16)
+						for (voxelZ = startingPosition.Z; voxelZ <= voxelShapeDepth - 1; voxelZ += SharedConstants.CSGChunkSize)
 						{
 							// The first pass only tests for a solid cell, so GetVoxelChunk is
 							// never called for a chunk that would stay empty.
 							bool voxelFoundInChunk = false;
-							int loopVoxelEndX = voxelX + 15;
+							int loopVoxelEndX = voxelX + SharedConstants.CSGChunkMax;
 							if (loopVoxelEndX > voxelShapeWidth - 1)
 							{
 								loopVoxelEndX = voxelShapeWidth - 1;
 							}
-							int loopVoxelEndY = voxelY + 15;
+							int loopVoxelEndY = voxelY + SharedConstants.CSGChunkMax;
 							if (loopVoxelEndY > voxelShapeHeight - 1)
 							{
 								loopVoxelEndY = voxelShapeHeight - 1;
 							}
-							int loopVoxelEndZ = voxelZ + 15;
+							int loopVoxelEndZ = voxelZ + SharedConstants.CSGChunkMax;
 							if (loopVoxelEndZ > voxelShapeDepth - 1)
 							{
 								loopVoxelEndZ = voxelShapeDepth - 1;
 							}
 							
-							int loopVoxelStartX = 0;
-							int loopVoxelStartY = 0;
-							int loopVoxelStartZ = 0;
+							int loopVoxelX = 0;
+							int loopVoxelY = 0;
+							int loopVoxelZ = 0;
 
-							for (loopVoxelStartX = voxelX; loopVoxelStartX <= loopVoxelEndX; loopVoxelStartX++)
+							for (loopVoxelX = voxelX; loopVoxelX <= loopVoxelEndX; loopVoxelX++)
 							{
-								for (loopVoxelStartY = voxelY; loopVoxelStartY <= loopVoxelEndY; loopVoxelStartY++)
+								for (loopVoxelY = voxelY; loopVoxelY <= loopVoxelEndY; loopVoxelY++)
 								{
-									for (loopVoxelStartZ = voxelZ; loopVoxelStartZ <= loopVoxelEndZ; loopVoxelStartZ++)
+									for (loopVoxelZ = voxelZ; loopVoxelZ <= loopVoxelEndZ; loopVoxelZ++)
 									{
 										// The sign tests must sit left of && so that the negative
 										// indices of the first partial chunk are never read.
-										if (loopVoxelStartX >= 0 & loopVoxelStartY >= 0 & loopVoxelStartZ >= 0 && voxelList[loopVoxelStartX, loopVoxelStartY, loopVoxelStartZ] == 0)
+										if (loopVoxelX >= 0 & loopVoxelY >= 0 & loopVoxelZ >= 0 && voxelList[loopVoxelX, loopVoxelY, loopVoxelZ] == 0)
 										{
 											voxelFoundInChunk = true;
 											break;
@@ -778,20 +772,20 @@ namespace Avanti
 								chunkPosition.Y = voxelY + minDims.Y;
 								chunkPosition.Z = voxelZ + minDims.Z;
 								CSGVoxelChunk voxelChunk = voxelShape.i_VoxelShape.GetVoxelChunk(ref chunkPosition);
-								for (loopVoxelStartX = voxelX; loopVoxelStartX <= loopVoxelEndX; loopVoxelStartX++)
+								for (loopVoxelX = voxelX; loopVoxelX <= loopVoxelEndX; loopVoxelX++)
 								{
-									for (loopVoxelStartY = voxelY; loopVoxelStartY <= loopVoxelEndY; loopVoxelStartY++)
+									for (loopVoxelY = voxelY; loopVoxelY <= loopVoxelEndY; loopVoxelY++)
 									{
-										for (loopVoxelStartZ = voxelZ; loopVoxelStartZ <= loopVoxelEndZ; loopVoxelStartZ++)
+										for (loopVoxelZ = voxelZ; loopVoxelZ <= loopVoxelEndZ; loopVoxelZ++)
 										{
-											if (loopVoxelStartX >= 0 & loopVoxelStartY >= 0 & loopVoxelStartZ >= 0 && voxelList[loopVoxelStartX, loopVoxelStartY, loopVoxelStartZ] == 0)
+											if (loopVoxelX >= 0 & loopVoxelY >= 0 & loopVoxelZ >= 0 && voxelList[loopVoxelX, loopVoxelY, loopVoxelZ] == 0)
 											{
 												// This gives the local offset inside the chunk,
 												// 0..15. Subtraction binds before &, so index 0 with
 												// startingPosition -3 gives 3.
-												chunkPosition.X = loopVoxelStartX - startingPosition.X & 15;
-												chunkPosition.Y = loopVoxelStartY - startingPosition.Y & 15;
-												chunkPosition.Z = loopVoxelStartZ - startingPosition.Z & 15;
+												chunkPosition.X = loopVoxelX - startingPosition.X & SharedConstants.CSGChunkMax;
+												chunkPosition.Y = loopVoxelY - startingPosition.Y & SharedConstants.CSGChunkMax;
+												chunkPosition.Z = loopVoxelZ - startingPosition.Z & SharedConstants.CSGChunkMax;
 												voxelChunk.InitializeVoxelDetails(ref chunkPosition, 32, this.currentBlockID);
 											}
 										}
@@ -845,8 +839,7 @@ namespace Avanti
 				//Create the voxeled version of the CSGShape.
 				voxelList = new int[viewportWidth,viewportWidth,viewportWidth];
 				//Fill the highlight walls we see in render and then render out the matrix.
-				this.IdentifyVoxels(ref voxelList, viewportWidth, Convert.ToSingle(1.9), Convert.ToSingle(1.9), Convert.ToSingle(1.9), Convert.ToSingle(1.9),
-					Convert.ToSingle(1.9), Convert.ToSingle(1.9));
+				this.IdentifyVoxels(ref voxelList, viewportWidth, 1.9f, 1.9f, 1.9f, 1.9f, 1.9f, 1.9f);
 				
 				//Set up the result shape.
 				this.resultShape.Clear();
@@ -930,22 +923,20 @@ namespace Avanti
 			CSGVectorLong voxelPosition = default(CSGVectorLong), destinationOffset = default(CSGVectorLong);
 			CSGShapeSubSelection multipleVoxelSelection = default(CSGShapeSubSelection);
 			
-			// destinationBoundingBox holds the result shape's box, and boundingBox holds the
-			// destination's.
-			CSGMinMaxVector destinationBoundingBox = this.resultShape.GetBoundingBoxAll();
-			CSGMinMaxVector boundingBox = this.destinationShape.GetBoundingBoxAll();
+			CSGMinMaxVector resultBoundingBox = this.resultShape.GetBoundingBoxAll();
+			CSGMinMaxVector destinationBoundingBox = this.destinationShape.GetBoundingBoxAll();
 			// The result is centered over the destination in X and Z. The Y offset puts the
 			// result's lowest voxel at Y = 1065.
-			destinationOffset.X = Convert.ToInt32(((boundingBox.Max.X + boundingBox.Min.X) / 2) - ((destinationBoundingBox.Max.X + destinationBoundingBox.Min.X) / 2));
-			destinationOffset.Y = Convert.ToInt32(1065 - destinationBoundingBox.Min.Y);
-			destinationOffset.Z = Convert.ToInt32(((boundingBox.Max.Z + boundingBox.Min.Z) / 2) - ((destinationBoundingBox.Max.Z + destinationBoundingBox.Min.Z) / 2));
+			destinationOffset.X = Convert.ToInt32(((destinationBoundingBox.Max.X + destinationBoundingBox.Min.X) / 2) - ((resultBoundingBox.Max.X + resultBoundingBox.Min.X) / 2));
+			destinationOffset.Y = Convert.ToInt32(1065 - resultBoundingBox.Min.Y);
+			destinationOffset.Z = Convert.ToInt32(((destinationBoundingBox.Max.Z + destinationBoundingBox.Min.Z) / 2) - ((resultBoundingBox.Max.Z + resultBoundingBox.Min.Z) / 2));
 			
 			//Copy the result shape into CSGShape.
-			for (voxelPosition.X = Convert.ToInt32(destinationBoundingBox.Min.X); voxelPosition.X <= Convert.ToInt32(destinationBoundingBox.Max.X); voxelPosition.X++)
+			for (voxelPosition.X = Convert.ToInt32(resultBoundingBox.Min.X); voxelPosition.X <= Convert.ToInt32(resultBoundingBox.Max.X); voxelPosition.X++)
 			{
-				for (voxelPosition.Y = Convert.ToInt32(destinationBoundingBox.Min.Y); voxelPosition.Y <= Convert.ToInt32(destinationBoundingBox.Max.Y); voxelPosition.Y++)
+				for (voxelPosition.Y = Convert.ToInt32(resultBoundingBox.Min.Y); voxelPosition.Y <= Convert.ToInt32(resultBoundingBox.Max.Y); voxelPosition.Y++)
 				{
-					for (voxelPosition.Z = Convert.ToInt32(destinationBoundingBox.Min.Z); voxelPosition.Z <= Convert.ToInt32(destinationBoundingBox.Max.Z); voxelPosition.Z++)
+					for (voxelPosition.Z = Convert.ToInt32(resultBoundingBox.Min.Z); voxelPosition.Z <= Convert.ToInt32(resultBoundingBox.Max.Z); voxelPosition.Z++)
 					{
 						if (this.resultShape.IsVoxelStateVisible(ref voxelPosition))
 						{
@@ -953,8 +944,8 @@ namespace Avanti
 							addToDestPosition.X = voxelPosition.X + destinationOffset.X;
 							addToDestPosition.Y = voxelPosition.Y + destinationOffset.Y;
 							addToDestPosition.Z = voxelPosition.Z + destinationOffset.Z;
-							this.destinationShape.SetVoxelDetails(ref addToDestPosition, (byte)Minecraft.BlockStates[this.resultShape.GetVoxelMaterial(ref voxelPosition)],
-								(byte)this.resultShape.GetVoxelMaterial(ref voxelPosition));
+							this.destinationShape.SetVoxelDetails(ref addToDestPosition, Minecraft.BlockStates[this.resultShape.GetVoxelMaterial(ref voxelPosition)],
+								this.resultShape.GetVoxelMaterial(ref voxelPosition));
 							// ItemList grows by one per copied voxel, and ItemListCount is its
 							// used length. Array.Resize creates the array on the first call, when
 							// it is null.

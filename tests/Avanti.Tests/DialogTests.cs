@@ -156,7 +156,7 @@ namespace Avanti.Tests
                 using (TDImportForm importForm = new TDImportForm(model, destination, 1))
                 {
                     importForm.Initialize();
-                    Assert.Equal(2, importForm.SourcShape.GetBoundingBox().Max.Y);
+                    Assert.Equal(2, importForm.SourceShape.GetBoundingBox().Max.Y);
                     importForm.Show();
                     // One depth pixel per voxel column needs parallel rays.
                     Assert.Equal(CSGProjectionType.cCSGOrthogonal, importForm.uiSamplingViewport.ProjectionType);
