@@ -98,7 +98,7 @@ namespace Avanti
 			//uiImageList
 			//
 			uiImageList.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject("uiImageList.ImageStream");
-			uiImageList.TransparentColor = System.Drawing.Color.FromArgb(System.Convert.ToInt32(192), System.Convert.ToInt32(192), System.Convert.ToInt32(192));
+			uiImageList.TransparentColor = System.Drawing.Color.FromArgb(192, 192, 192);
 			uiImageList.Images.SetKeyName(0, "Primitives-16.bmp");
 			uiImageList.Images.SetKeyName(1, "Primitives-16.bmp");
 			uiImageList.Images.SetKeyName(2, "Primitives-16.bmp");
@@ -254,7 +254,7 @@ namespace Avanti
 			Controls.Add(uiOKButton);
 			Controls.Add(uiResultViewport);
 			Cursor = System.Windows.Forms.Cursors.Default;
-			Font = new System.Drawing.Font("Segoe UI", Convert.ToSingle(8.25f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)204);
+			Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)204);
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
 			Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 			Location = new System.Drawing.Point(8, 26);
@@ -275,15 +275,15 @@ namespace Avanti
         /// <summary>
         /// The instance is created on first read and the same one is returned afterwards.
         /// </summary>
-        public static ImageImportForm TransDefaultFormfrmImage
+        public static ImageImportForm DefaultInstance
 		{
 			get
 			{
-				if (transDefaultFormfrmImage == null)
+				if (defaultInstance == null)
 				{
-					transDefaultFormfrmImage = new ImageImportForm();
+					defaultInstance = new ImageImportForm();
 				}
-				return transDefaultFormfrmImage;
+				return defaultInstance;
 			}
 		}
 
@@ -294,14 +294,12 @@ namespace Avanti
 		{
 			get
 			{
-				ACSG.CSGShape shapeResult = null;
-				shapeResult = mcsResultShape;
-				return shapeResult;
+				return mcsResultShape;
 			}
 		}
 
         //Private Members
-        private static ImageImportForm transDefaultFormfrmImage;
+        private static ImageImportForm defaultInstance;
 
         private bool isFormInitialized;
 
@@ -332,7 +330,7 @@ namespace Avanti
             Top = 0;
             // Centres the form horizontally on the primary screen: screen 1920, form 660 gives
             // Left 630.
-            Left = Convert.ToInt32((Screen.PrimaryScreen.Bounds.Width / 2) - (Width / 2));
+            Left = (Screen.PrimaryScreen.Bounds.Width / 2) - (Width / 2);
 
             uiResultViewport.Left = 0;
             uiResultViewport.Top = uiMainToolStrip.Height;
@@ -346,7 +344,7 @@ namespace Avanti
 
             //Setup Viewport
             uiResultViewport.SetSceneDetails(SharedVariables.CSceneGraph, cgLightsGroup);
-            SharedVariables.CSceneGraph.x_Functions.InitializeLights(cgLightsGroup, (float)0.5, false);
+            SharedVariables.CSceneGraph.x_Functions.InitializeLights(cgLightsGroup, 0.5f, false);
 
             // The result group is a child of the lights group handed to the viewport, so the
             // result is part of the scene the viewport shows.
@@ -356,8 +354,8 @@ namespace Avanti
             mcsResultShape = SharedVariables.CSceneGraph.CreateShape();
             cgResultGroup.AddShape(mcsResultShape);
 
-            uiResultViewport.SetCameraOrientation((float)0.0, (float)0.0, (float)1.0, (float)0.0, (float)1.0, (float)0.0);
-            uiResultViewport.SetCameraOrientation((float)0.0, (float)0.0, (float)1.0, (float)0.0, (float)1.0, (float)0.0);
+            uiResultViewport.SetCameraOrientation(0, 0, 1, 0, 1, 0);
+            uiResultViewport.SetCameraOrientation(0, 0, 1, 0, 1, 0);
 
             uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyOrbit;
 
@@ -481,15 +479,11 @@ namespace Avanti
                         }
                     }
 
-                    int tsWorkingSize = Environment.TickCount;
-
                     // One int per cell: 0 keeps the cell, 1 marks it carved. Memory grows with the
                     // product of the sizes: 256x256x256 is 16,777,216 cells, 64 MB.
                     int[,,] nVoxelList = new int[nImageWidth, nImageHeight, nImageDepth];
 
                     IdentifyVoxelsFromTextures(ref nVoxelList, nImageWidth, nImageHeight, nImageDepth);
-
-                    tsWorkingSize = Environment.TickCount;
 
                     // Each build starts from a cleared shape with voxels set up again. The
                     // material is applied before SetVoxels adds voxels.
@@ -499,8 +493,6 @@ namespace Avanti
                     Minecraft.InitializeMinecraftMaterial(mcsResultShape);
 
                     SetVoxels(ref nVoxelList, nImageWidth, nImageHeight, nImageDepth, ref mcsResultShape);
-
-                    tsWorkingSize = Environment.TickCount;
 
                     uiResultViewport.RenderAllViews();
                     uiResultViewport.RenderAllViews();
@@ -534,7 +526,7 @@ namespace Avanti
                 string sTempFile = null;
                 string sTempPath = string.Empty;
 
-                ACSG.CSGVector vecLeft;
+                ACSG.CSGVector vecPoint;
                 ACSG.CSGVector vecNormal;
                 ACSG.CSGUV uvTextureUV;
 
@@ -561,7 +553,7 @@ namespace Avanti
                     mctCCViewFront = null;
 
                     sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
-                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, Convert.ToInt32(1));
+                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
                     // CreateTexture reports the image size through the ref arguments, and that
                     // size drives the quad below.
                     mctCCViewFront = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
@@ -576,22 +568,22 @@ namespace Avanti
                     // Corners go clockwise from the top-left, which has UV (0,0). Using w - w/2
                     // for the far edge keeps the full width on odd sizes: 101 gives -50..51. The
                     // first image row is at the top, as in IdentifyVoxelsFromTextures.
-                    vecLeft = sceneGraphFunctions.CreateVector(-nImageWidth / 2, nImageHeight / 2, 0);
+                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, nImageHeight / 2, 0);
                     vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), nImageHeight / 2, 0);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), nImageHeight / 2, 0);
                     vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), -nImageHeight + (nImageHeight / 2), 0);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), -nImageHeight + (nImageHeight / 2), 0);
                     vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(-nImageWidth / 2, -nImageHeight + (nImageHeight / 2), 0);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, -nImageHeight + (nImageHeight / 2), 0);
                     vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
 
                     mcsCCViewFront.ApplyMaterial(material);
                 }
@@ -630,8 +622,8 @@ namespace Avanti
                 int nPixelsWidth = 0;
                 int nPixelsHeight = 0;
 
-                ACSG.CSGVectorLong vecMinimumPosition = new ACSG.CSGVectorLong();
-                ACSG.CSGVectorLong vecMaximumPosition = new ACSG.CSGVectorLong();
+                ACSG.CSGVectorLong vecStartPosition = new ACSG.CSGVectorLong();
+                ACSG.CSGVectorLong vecEndPosition = new ACSG.CSGVectorLong();
 
                 int nPixelEnd = 0;
 
@@ -644,17 +636,16 @@ namespace Avanti
                     // Width 101 also gives 20..79, leaving the spare column on the high side. The
                     // pixel size must not exceed the shape size on either axis, or the offset goes
                     // negative and the array index throws.
-                    vecMinimumPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
-                    vecMaximumPosition.X = vecMinimumPosition.X + nPixelsWidth - 1;
-                    // vecMinimumPosition.Y holds the larger index, so the first pixel row lands on
-                    // the highest Y. Height 100, image 40: rows run from 69 down to 30.
-                    vecMaximumPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
-                    vecMinimumPosition.Y = vecMaximumPosition.Y + nPixelsHeight - 1;
+                    vecStartPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
+                    vecEndPosition.X = vecStartPosition.X + nPixelsWidth - 1;
+                    // Rows run downward, so the first pixel row lands on the highest Y. Height 100,
+                    // image 40: rows run from 69 down to 30.
+                    vecEndPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
+                    vecStartPosition.Y = vecEndPosition.Y + nPixelsHeight - 1;
 
-                    nHeight = vecMinimumPosition.Y;
-                    for (nHeight = vecMinimumPosition.Y; nHeight >= vecMaximumPosition.Y; nHeight += -1)
+                    for (nHeight = vecStartPosition.Y; nHeight >= vecEndPosition.Y; nHeight += -1)
                     {
-                        for (nWidth = vecMinimumPosition.X; nWidth <= vecMaximumPosition.X; nWidth++)
+                        for (nWidth = vecStartPosition.X; nWidth <= vecEndPosition.X; nWidth++)
                         {
                             if (nPixels[nPixelIndex] == -1)
                             {
@@ -684,16 +675,16 @@ namespace Avanti
                 {
                     mctCCViewSide.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
 
-                    vecMaximumPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
-                    vecMinimumPosition.Y = vecMaximumPosition.Y + nPixelsHeight - 1;
+                    vecEndPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
+                    vecStartPosition.Y = vecEndPosition.Y + nPixelsHeight - 1;
                     // Z also runs high to low, so the first pixel column lands on the largest
                     // depth. This matches the side quad, whose U runs toward -Z.
-                    vecMaximumPosition.Z = (voxelShapeDepth - nPixelsWidth) / 2;
-                    vecMinimumPosition.Z = vecMaximumPosition.Z + nPixelsWidth - 1;
+                    vecEndPosition.Z = (voxelShapeDepth - nPixelsWidth) / 2;
+                    vecStartPosition.Z = vecEndPosition.Z + nPixelsWidth - 1;
 
-                    for (nHeight = vecMinimumPosition.Y; nHeight >= vecMaximumPosition.Y; nHeight += -1)
+                    for (nHeight = vecStartPosition.Y; nHeight >= vecEndPosition.Y; nHeight += -1)
                     {
-                        for (nDepth = vecMinimumPosition.Z; nDepth >= vecMaximumPosition.Z; nDepth += -1)
+                        for (nDepth = vecStartPosition.Z; nDepth >= vecEndPosition.Z; nDepth += -1)
                         {
                             if (nPixels[nPixelIndex] == -1)
                             {
@@ -720,16 +711,16 @@ namespace Avanti
                 {
                     mctCCViewTop.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
 
-                    vecMinimumPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
-                    vecMaximumPosition.X = vecMinimumPosition.X + nPixelsWidth - 1;
+                    vecStartPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
+                    vecEndPosition.X = vecStartPosition.X + nPixelsWidth - 1;
                     // Rows of the top image run from the largest depth down, matching the top
                     // quad, whose V runs toward -Z.
-                    vecMaximumPosition.Z = (voxelShapeDepth - nPixelsHeight) / 2;
-                    vecMinimumPosition.Z = vecMaximumPosition.Z + nPixelsHeight - 1;
+                    vecEndPosition.Z = (voxelShapeDepth - nPixelsHeight) / 2;
+                    vecStartPosition.Z = vecEndPosition.Z + nPixelsHeight - 1;
 
-                    for (nDepth = vecMinimumPosition.Z; nDepth >= vecMaximumPosition.Z; nDepth += -1)
+                    for (nDepth = vecStartPosition.Z; nDepth >= vecEndPosition.Z; nDepth += -1)
                     {
-                        for (nWidth = vecMinimumPosition.X; nWidth <= vecMaximumPosition.X; nWidth++)
+                        for (nWidth = vecStartPosition.X; nWidth <= vecEndPosition.X; nWidth++)
                         {
                             if (nPixels[nPixelIndex] == -1)
                             {
@@ -804,50 +795,41 @@ namespace Avanti
             // before | is the label and the text after it is the pattern list, which Windows
             // matches without regard to case.
             filterAll = "Image File (";
-            Array arr1 = filterFormats;
-            n = 0;
-            for (n = 0; n <= arr1.GetUpperBound(0); n++)
+            for (n = 0; n <= filterFormats.GetUpperBound(0); n++)
             {
                 filterAll = filterAll + "*." + filterFormats[n].ToLower();
-                Array arr2 = filterFormats;
-                if (n != arr2.GetUpperBound(0))
+                if (n != filterFormats.GetUpperBound(0))
                 {
                     filterAll = filterAll + ";";
                 }
             }
             filterAll = filterAll + ")|";
-            Array arr3 = filterFormats;
-            n = 0;
-            for (n = 0; n <= arr3.GetUpperBound(0); n++)
+            for (n = 0; n <= filterFormats.GetUpperBound(0); n++)
             {
                 filterAll = filterAll + "*." + filterFormats[n].ToUpper();
-                Array arr4 = filterFormats;
-                if (n != arr4.GetUpperBound(0))
+                if (n != filterFormats.GetUpperBound(0))
                 {
                     filterAll = filterAll + ";";
                 }
             }
 
-            OpenFileDialog withBlock = uiOpenFileDialog;
+            uiOpenFileDialog.FileName = string.Empty;
+            uiOpenFileDialog.CheckFileExists = true;
+            uiOpenFileDialog.ValidateNames = true;
+            uiOpenFileDialog.DefaultExt = "png";
+            uiOpenFileDialog.Filter = filterAll;
+            if (uiOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                withBlock.FileName = string.Empty;
-                withBlock.CheckFileExists = true;
-                withBlock.ValidateNames = true;
-                withBlock.DefaultExt = "png";
-                withBlock.Filter = filterAll;
-                if (withBlock.ShowDialog() == DialogResult.OK)
+                // The TIF notice does not cancel anything; the file is still returned.
+                if (System.IO.Path.GetExtension(uiOpenFileDialog.FileName).ToUpper() == ".TIF")
                 {
-                    // The TIF notice does not cancel anything; the file is still returned.
-                    if (System.IO.Path.GetExtension(withBlock.FileName).ToUpper() == ".TIF")
-                    {
-                        MessageBox.Show("Avanti! does not support TIF compression or the TIF alpha channels (translucent layers).");
-                    }
-                    selectImage = withBlock.FileName;
+                    MessageBox.Show("Avanti! does not support TIF compression or the TIF alpha channels (translucent layers).");
                 }
-                else
-                {
-                    selectImage = string.Empty;
-                }
+                selectImage = uiOpenFileDialog.FileName;
+            }
+            else
+            {
+                selectImage = string.Empty;
             }
             return selectImage;
         }
@@ -872,35 +854,35 @@ namespace Avanti
                 // The shape is centred on 0x40000080 on each axis. Unary minus applies before the
                 // division, so an odd size rounds toward zero: width 101 gives -50, and indices
                 // 0..100 map to 0x40000080-50 .. 0x40000080+50.
-                vecMinimumPosition.X = -voxelShapeWidth / 2 + 0x40000080;
-                vecMinimumPosition.Y = System.Convert.ToInt32(-voxelShapeHeight / 2 + 0x40000080);
-                vecMinimumPosition.Z = System.Convert.ToInt32(-voxelShapeDepth / 2 + 0x40000080);
+                vecMinimumPosition.X = -voxelShapeWidth / 2 + SharedConstants.CSGVoxelShapePointOffset;
+                vecMinimumPosition.Y = -voxelShapeHeight / 2 + SharedConstants.CSGVoxelShapePointOffset;
+                vecMinimumPosition.Z = -voxelShapeDepth / 2 + SharedConstants.CSGVoxelShapePointOffset;
 
                 // calculate inner chunk intersection
-                vecIntersectionPosition.X = -(vecMinimumPosition.X %  16);
+                vecIntersectionPosition.X = -(vecMinimumPosition.X % SharedConstants.CSGChunkSize);
                 // 0x40000080 is a multiple of 16 and the minimum stays positive, so % gives 0..15.
                 // Its negation is the first block start, which is 0 or negative. Width 100:
                 // minimum X is 0x40000080-50 and the remainder is 14. Blocks then start at -14, 2,
                 // 18, ... 98, and the first block's world start is 0x40000080-64, a multiple of
                 // 16.
-                vecIntersectionPosition.Y = -(vecMinimumPosition.Y %  16);
-                vecIntersectionPosition.Z = -(vecMinimumPosition.Z %  16);
+                vecIntersectionPosition.Y = -(vecMinimumPosition.Y % SharedConstants.CSGChunkSize);
+                vecIntersectionPosition.Z = -(vecMinimumPosition.Z % SharedConstants.CSGChunkSize);
 
                 // break up shape into 16x16x16 chunks and setup voxels per chunk
-                for (nWidthCount = vecIntersectionPosition.X; nWidthCount <= voxelShapeWidth - 1; nWidthCount += 16)
+                for (nWidthCount = vecIntersectionPosition.X; nWidthCount <= voxelShapeWidth - 1; nWidthCount += SharedConstants.CSGChunkSize)
                 {
                     int nHeightCount = 0;
-                    for (nHeightCount = vecIntersectionPosition.Y; nHeightCount <= voxelShapeHeight - 1; nHeightCount += 16)
+                    for (nHeightCount = vecIntersectionPosition.Y; nHeightCount <= voxelShapeHeight - 1; nHeightCount += SharedConstants.CSGChunkSize)
                     {
                         int nDepthCount = 0;
-                        for (nDepthCount = vecIntersectionPosition.Z; nDepthCount <= voxelShapeDepth - 1; nDepthCount += 16)
+                        for (nDepthCount = vecIntersectionPosition.Z; nDepthCount <= voxelShapeDepth - 1; nDepthCount += SharedConstants.CSGChunkSize)
                         {
                             // First pass. A block gets a chunk only if it holds at least one cell
                             // that is 0. The scan stops at the first such cell, so fully carved
                             // blocks create no chunk.
                             bool bChunkIsNeeded = false;
 
-                            int nChunkWidthMax = nWidthCount + 15;
+                            int nChunkWidthMax = nWidthCount + SharedConstants.CSGChunkMax;
                             // The last block on each axis is clamped to the array's upper bound,
                             // so it may hold fewer than 16 cells.
                             if (nChunkWidthMax > voxelShapeWidth - 1)
@@ -908,13 +890,13 @@ namespace Avanti
                                 nChunkWidthMax = voxelShapeWidth - 1;
                             }
 
-                            int nChunkHeightMax = nHeightCount + 15;
+                            int nChunkHeightMax = nHeightCount + SharedConstants.CSGChunkMax;
                             if (nChunkHeightMax > voxelShapeHeight - 1)
                             {
                                 nChunkHeightMax = voxelShapeHeight - 1;
                             }
 
-                            int nChunkDepthMax = nDepthCount + 15;
+                            int nChunkDepthMax = nDepthCount + SharedConstants.CSGChunkMax;
                             if (nChunkDepthMax > voxelShapeDepth - 1)
                             {
                                 nChunkDepthMax = voxelShapeDepth - 1;
@@ -976,9 +958,9 @@ namespace Avanti
                                                     // (nWidth - intersection) & 15, the cell's offset
                                                     // inside its chunk (0..15). Width 100: index 0 gives
                                                     // 14, and index 2 starts the next chunk at 0.
-                                                    vecVoxelPosition.X = nWidth - vecIntersectionPosition.X & 15;
-                                                    vecVoxelPosition.Y = nHeight - vecIntersectionPosition.Y & 15;
-                                                    vecVoxelPosition.Z = nDepth - vecIntersectionPosition.Z & 15;
+                                                    vecVoxelPosition.X = nWidth - vecIntersectionPosition.X & SharedConstants.CSGChunkMax;
+                                                    vecVoxelPosition.Y = nHeight - vecIntersectionPosition.Y & SharedConstants.CSGChunkMax;
+                                                    vecVoxelPosition.Z = nDepth - vecIntersectionPosition.Z & SharedConstants.CSGChunkMax;
 
                                                     vcThisVoxelChunk.InitializeVoxelDetails(ref vecVoxelPosition, 32, 1);
                                                 }
@@ -1010,7 +992,7 @@ namespace Avanti
                 string sTempFile = null;
                 string sTempPath = string.Empty;
 
-                ACSG.CSGVector vecLeft;
+                ACSG.CSGVector vecPoint;
                 ACSG.CSGVector vecNormal;
                 ACSG.CSGUV uvTextureUV;
 
@@ -1033,7 +1015,7 @@ namespace Avanti
                     mctCCViewSide = null;
 
                     sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
-                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, Convert.ToInt32(1));
+                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
                     mctCCViewSide = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
 
                     ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
@@ -1045,22 +1027,22 @@ namespace Avanti
 
                     // Quad in the X=0 plane. U runs from +Z to -Z: width 101 gives Z from 50 down
                     // to -51, matching the side view's depth order in IdentifyVoxelsFromTextures.
-                    vecLeft = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, nImageWidth / 2);
+                    vecPoint = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, nImageWidth / 2);
                     vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, -nImageWidth + (nImageWidth / 2));
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, -nImageWidth + (nImageWidth / 2));
                     vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), -nImageWidth + (nImageWidth / 2));
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), -nImageWidth + (nImageWidth / 2));
                     vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), nImageWidth / 2);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), nImageWidth / 2);
                     vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
 
                     mcsCCViewSide.ApplyMaterial(material);
                 }
@@ -1091,7 +1073,7 @@ namespace Avanti
                 string sTempFile = null;
                 string sTempPath = string.Empty;
 
-                ACSG.CSGVector vecLeft;
+                ACSG.CSGVector vecPoint;
                 ACSG.CSGVector vecNormal;
                 ACSG.CSGUV uvTextureUV;
 
@@ -1113,7 +1095,7 @@ namespace Avanti
                     mctCCViewTop = null;
 
                     sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
-                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, Convert.ToInt32(1));
+                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
                     mctCCViewTop = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
 
                     ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
@@ -1125,22 +1107,22 @@ namespace Avanti
 
                     // Quad in the Y=0 plane. V runs from +Z to -Z, matching the top view's depth
                     // order in IdentifyVoxelsFromTextures.
-                    vecLeft = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, nImageHeight / 2);
+                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, nImageHeight / 2);
                     vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, nImageHeight / 2);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, nImageHeight / 2);
                     vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
                     vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
-                    vecLeft = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
                     vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
                     uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
-                    face.AddPointXYZUV(ref vecLeft, ref vecNormal, ref uvTextureUV);
+                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
 
                     mcsCCViewTop.ApplyMaterial(material);
                 }

@@ -36,7 +36,7 @@ namespace Avanti
             CSGGroup cgLightsGroup = SharedVariables.CSceneGraph.CreateGroup(null);
             cgLightsGroup.i_Hide = true;
             uiViewport.SetSceneDetails(SharedVariables.CSceneGraph, cgLightsGroup);
-            SharedVariables.CSceneGraph.x_Functions.InitializeLights(cgLightsGroup, (float)0.5, false);
+            SharedVariables.CSceneGraph.x_Functions.InitializeLights(cgLightsGroup, 0.5f, false);
 
             CSGGroup cgWorldGroup = SharedVariables.CSceneGraph.CreateGroup(cgLightsGroup);
             cgWorldGroup.i_Hide = true;
@@ -176,7 +176,7 @@ namespace Avanti
         /// </summary>
         private void uiImportImageButton_ExecuteEvent(object sender, ExecuteEventArgs e)
         {
-            ImageImportForm imageImport = ImageImportForm.TransDefaultFormfrmImage;
+            ImageImportForm imageImport = ImageImportForm.DefaultInstance;
             if (imageImport.ResultShape == null)
             {
                 imageImport.Initialize();
