@@ -395,118 +395,111 @@ namespace Avanti
         /// </summary>
         private void BuildFromTextures()
         {
-            try
+            int nImageWidth = 0;
+            int nImageHeight = 0;
+            int nImageDepth = 0;
+
+            // & evaluates all three tests. With no view loaded, only the message is shown and
+            // the existing result is left as it was.
+            if (mctCCViewSide == null & mctCCViewFront == null & mctCCViewTop == null)
             {
-                int nImageWidth = 0;
-                int nImageHeight = 0;
-                int nImageDepth = 0;
-
-                // & evaluates all three tests. With no view loaded, only the message is shown and
-                // the existing result is left as it was.
-                if (mctCCViewSide == null & mctCCViewFront == null & mctCCViewTop == null)
-                {
-                    MessageBox.Show("No Views Selected");
-                }
-                else
-                {
-                    //Determine the intial size for the final textures
-                    if (mctCCViewFront != null)
-                    {
-                        // Width comes from front and top, height from front and side, depth from
-                        // side width and top height. Each axis takes the larger of its two
-                        // sources.
-                        nImageWidth = mctCCViewFront.Width;
-                        nImageHeight = mctCCViewFront.Height;
-                    }
-                    if (mctCCViewSide != null)
-                    {
-                        nImageDepth = mctCCViewSide.Width;
-                        if (mctCCViewSide.Height > nImageHeight)
-                        {
-                            nImageHeight = mctCCViewSide.Height;
-                        }
-                    }
-                    if (mctCCViewTop != null)
-                    {
-                        if (mctCCViewTop.Width > nImageWidth)
-                        {
-                            nImageWidth = mctCCViewTop.Width;
-                        }
-                        if (mctCCViewTop.Height > nImageDepth)
-                        {
-                            nImageDepth = mctCCViewTop.Height;
-                        }
-                    }
-
-                    // make any zero axis lengths match the other axis
-                    if (nImageWidth == 0)
-                    {
-                        // An axis no loaded view covers copies the larger of the other two. Each
-                        // view sets two axes, so at most one is zero here. Only front 64x32: depth
-                        // becomes 64. Only side 40x20: width becomes 40. Only top 30x50: height
-                        // becomes 50.
-                        if (nImageHeight > nImageDepth)
-                        {
-                            nImageWidth = nImageHeight;
-                        }
-                        else
-                        {
-                            nImageWidth = nImageDepth;
-                        }
-                    }
-
-                    if (nImageHeight == 0)
-                    {
-                        if (nImageWidth > nImageDepth)
-                        {
-                            nImageHeight = nImageWidth;
-                        }
-                        else
-                        {
-                            nImageHeight = nImageDepth;
-                        }
-                    }
-
-                    if (nImageDepth == 0)
-                    {
-                        if (nImageHeight > nImageWidth)
-                        {
-                            nImageDepth = nImageHeight;
-                        }
-                        else
-                        {
-                            nImageDepth = nImageWidth;
-                        }
-                    }
-
-                    // One int per cell: 0 keeps the cell, 1 marks it carved. Memory grows with the
-                    // product of the sizes: 256x256x256 is 16,777,216 cells, 64 MB.
-                    int[,,] nVoxelList = new int[nImageWidth, nImageHeight, nImageDepth];
-
-                    IdentifyVoxelsFromTextures(ref nVoxelList, nImageWidth, nImageHeight, nImageDepth);
-
-                    // Each build starts from a cleared shape with voxels set up again. The
-                    // material is applied before SetVoxels adds voxels.
-                    mcsResultShape.Clear();
-                    mcsResultShape.i_InitializeVoxels();
-
-                    Minecraft.InitializeMinecraftMaterial(mcsResultShape);
-
-                    SetVoxels(ref nVoxelList, nImageWidth, nImageHeight, nImageDepth, ref mcsResultShape);
-
-                    uiResultViewport.RenderAllViews();
-                    uiResultViewport.RenderAllViews();
-                }
-                // Runs even when no view is loaded, because mcsResultShape comes from Initialize,
-                // not from a build.
-                if (mcsResultShape != null)
-                {
-                    uiResultViewport.ZoomExtents(1f);
-                }
+                MessageBox.Show("No Views Selected");
             }
-            catch (Exception)
+            else
             {
-                throw;
+                //Determine the intial size for the final textures
+                if (mctCCViewFront != null)
+                {
+                    // Width comes from front and top, height from front and side, depth from
+                    // side width and top height. Each axis takes the larger of its two
+                    // sources.
+                    nImageWidth = mctCCViewFront.Width;
+                    nImageHeight = mctCCViewFront.Height;
+                }
+                if (mctCCViewSide != null)
+                {
+                    nImageDepth = mctCCViewSide.Width;
+                    if (mctCCViewSide.Height > nImageHeight)
+                    {
+                        nImageHeight = mctCCViewSide.Height;
+                    }
+                }
+                if (mctCCViewTop != null)
+                {
+                    if (mctCCViewTop.Width > nImageWidth)
+                    {
+                        nImageWidth = mctCCViewTop.Width;
+                    }
+                    if (mctCCViewTop.Height > nImageDepth)
+                    {
+                        nImageDepth = mctCCViewTop.Height;
+                    }
+                }
+
+                // make any zero axis lengths match the other axis
+                if (nImageWidth == 0)
+                {
+                    // An axis no loaded view covers copies the larger of the other two. Each
+                    // view sets two axes, so at most one is zero here. Only front 64x32: depth
+                    // becomes 64. Only side 40x20: width becomes 40. Only top 30x50: height
+                    // becomes 50.
+                    if (nImageHeight > nImageDepth)
+                    {
+                        nImageWidth = nImageHeight;
+                    }
+                    else
+                    {
+                        nImageWidth = nImageDepth;
+                    }
+                }
+
+                if (nImageHeight == 0)
+                {
+                    if (nImageWidth > nImageDepth)
+                    {
+                        nImageHeight = nImageWidth;
+                    }
+                    else
+                    {
+                        nImageHeight = nImageDepth;
+                    }
+                }
+
+                if (nImageDepth == 0)
+                {
+                    if (nImageHeight > nImageWidth)
+                    {
+                        nImageDepth = nImageHeight;
+                    }
+                    else
+                    {
+                        nImageDepth = nImageWidth;
+                    }
+                }
+
+                // One int per cell: 0 keeps the cell, 1 marks it carved. Memory grows with the
+                // product of the sizes: 256x256x256 is 16,777,216 cells, 64 MB.
+                int[,,] nVoxelList = new int[nImageWidth, nImageHeight, nImageDepth];
+
+                IdentifyVoxelsFromTextures(ref nVoxelList, nImageWidth, nImageHeight, nImageDepth);
+
+                // Each build starts from a cleared shape with voxels set up again. The
+                // material is applied before SetVoxels adds voxels.
+                mcsResultShape.Clear();
+                mcsResultShape.i_InitializeVoxels();
+
+                Minecraft.InitializeMinecraftMaterial(mcsResultShape);
+
+                SetVoxels(ref nVoxelList, nImageWidth, nImageHeight, nImageDepth, ref mcsResultShape);
+
+                uiResultViewport.RenderAllViews();
+                uiResultViewport.RenderAllViews();
+            }
+            // Runs even when no view is loaded, because mcsResultShape comes from Initialize,
+            // not from a build.
+            if (mcsResultShape != null)
+            {
+                uiResultViewport.ZoomExtents(1f);
             }
         }
 		#endregion
@@ -518,87 +511,80 @@ namespace Avanti
         /// </summary>
         private void FrontView()
         {
-            try
+            int nImageWidth = 0;
+            int nImageHeight = 0;
+
+            string sTempFile = null;
+            string sTempPath = string.Empty;
+
+            ACSG.CSGVector vecPoint;
+            ACSG.CSGVector vecNormal;
+            ACSG.CSGUV uvTextureUV;
+
+            sTempFile = SelectImage();
+
+            // SelectImage returns string.Empty on cancel, never null.
+            if (sTempFile.Length > 0)
             {
-                int nImageWidth = 0;
-                int nImageHeight = 0;
-
-                string sTempFile = null;
-                string sTempPath = string.Empty;
-
-                ACSG.CSGVector vecPoint;
-                ACSG.CSGVector vecNormal;
-                ACSG.CSGUV uvTextureUV;
-
-                sTempFile = SelectImage();
-
-                // SelectImage returns string.Empty on cancel, never null.
-                if (sTempFile.Length > 0)
+                // The views group is created on the first pick from any view, under the
+                // viewport's scene, and shared by all three views.
+                if (mcgCCViewsGroup == null)
                 {
-                    // The views group is created on the first pick from any view, under the
-                    // viewport's scene, and shared by all three views.
-                    if (mcgCCViewsGroup == null)
-                    {
-                        mcgCCViewsGroup = SharedVariables.CSceneGraph.CreateGroup(uiResultViewport.GetScene());
-                        mcgCCViewsGroup.i_Hide = true;
-                    }
-                    if (mcsCCViewFront == null)
-                    {
-                        mcsCCViewFront = SharedVariables.CSceneGraph.CreateShape();
-                        mcgCCViewsGroup.AddShape(mcsCCViewFront);
-                    }
-
-                    // Cleared before loading, so if CreateTexture throws, this view has no texture
-                    // and later builds leave it out.
-                    mctCCViewFront = null;
-
-                    sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
-                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
-                    // CreateTexture reports the image size through the ref arguments, and that
-                    // size drives the quad below.
-                    mctCCViewFront = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
-
-                    ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
-                    material.DoubleSided = true;
-                    material.Texture = mctCCViewFront;
-
-                    mcsCCViewFront.Clear();
-                    var face = mcsCCViewFront.CreateFace();
-
-                    // Corners go clockwise from the top-left, which has UV (0,0). Using w - w/2
-                    // for the far edge keeps the full width on odd sizes: 101 gives -50..51. The
-                    // first image row is at the top, as in IdentifyVoxelsFromTextures.
-                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, nImageHeight / 2, 0);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), nImageHeight / 2, 0);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), -nImageHeight + (nImageHeight / 2), 0);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, -nImageHeight + (nImageHeight / 2), 0);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-
-                    mcsCCViewFront.ApplyMaterial(material);
+                    mcgCCViewsGroup = SharedVariables.CSceneGraph.CreateGroup(uiResultViewport.GetScene());
+                    mcgCCViewsGroup.i_Hide = true;
                 }
-                else if (mcsCCViewFront != null)
+                if (mcsCCViewFront == null)
                 {
-                    mcsCCViewFront.Clear();
-                    mctCCViewFront = null;
+                    mcsCCViewFront = SharedVariables.CSceneGraph.CreateShape();
+                    mcgCCViewsGroup.AddShape(mcsCCViewFront);
                 }
 
-                BuildFromTextures();
+                // Cleared before loading, so if CreateTexture throws, this view has no texture
+                // and later builds leave it out.
+                mctCCViewFront = null;
+
+                sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
+                SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
+                // CreateTexture reports the image size through the ref arguments, and that
+                // size drives the quad below.
+                mctCCViewFront = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
+
+                ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
+                material.DoubleSided = true;
+                material.Texture = mctCCViewFront;
+
+                mcsCCViewFront.Clear();
+                var face = mcsCCViewFront.CreateFace();
+
+                // Corners go clockwise from the top-left, which has UV (0,0). Using w - w/2
+                // for the far edge keeps the full width on odd sizes: 101 gives -50..51. The
+                // first image row is at the top, as in IdentifyVoxelsFromTextures.
+                vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, nImageHeight / 2, 0);
+                vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), nImageHeight / 2, 0);
+                vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - (nImageWidth / 2), -nImageHeight + (nImageHeight / 2), 0);
+                vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, -nImageHeight + (nImageHeight / 2), 0);
+                vecNormal = sceneGraphFunctions.CreateVector(0, 0, -1);
+                uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+
+                mcsCCViewFront.ApplyMaterial(material);
             }
-            catch (Exception)
+            else if (mcsCCViewFront != null)
             {
-                throw;
+                mcsCCViewFront.Clear();
+                mctCCViewFront = null;
             }
+
+            BuildFromTextures();
         }
 		#endregion
 
@@ -612,140 +598,133 @@ namespace Avanti
         /// </summary>
         private void IdentifyVoxelsFromTextures(ref int[,,] voxelList, int voxelShapeWidth, int voxelShapeHeight, int voxelShapeDepth)
         {
-            try
+            int nWidth = 0;
+            int nHeight = 0;
+            int nDepth = 0;
+            int nPixelIndex = 0;
+            int[] nPixels = new int[0];
+            int nPixelsWidth = 0;
+            int nPixelsHeight = 0;
+
+            ACSG.CSGVectorLong vecStartPosition = new ACSG.CSGVectorLong();
+            ACSG.CSGVectorLong vecEndPosition = new ACSG.CSGVectorLong();
+
+            int nPixelEnd = 0;
+
+            if (mctCCViewFront != null)
             {
-                int nWidth = 0;
-                int nHeight = 0;
-                int nDepth = 0;
-                int nPixelIndex = 0;
-                int[] nPixels = new int[0];
-                int nPixelsWidth = 0;
-                int nPixelsHeight = 0;
+                mctCCViewFront.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
 
-                ACSG.CSGVectorLong vecStartPosition = new ACSG.CSGVectorLong();
-                ACSG.CSGVectorLong vecEndPosition = new ACSG.CSGVectorLong();
+                // An image smaller than the shape is centred, and cells outside its footprint
+                // are never marked by this view. Shape width 100, image 60: columns 20..79.
+                // Width 101 also gives 20..79, leaving the spare column on the high side. The
+                // pixel size must not exceed the shape size on either axis, or the offset goes
+                // negative and the array index throws.
+                vecStartPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
+                vecEndPosition.X = vecStartPosition.X + nPixelsWidth - 1;
+                // Rows run downward, so the first pixel row lands on the highest Y. Height 100,
+                // image 40: rows run from 69 down to 30.
+                vecEndPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
+                vecStartPosition.Y = vecEndPosition.Y + nPixelsHeight - 1;
 
-                int nPixelEnd = 0;
-
-                if (mctCCViewFront != null)
+                for (nHeight = vecStartPosition.Y; nHeight >= vecEndPosition.Y; nHeight += -1)
                 {
-                    mctCCViewFront.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
-
-                    // An image smaller than the shape is centred, and cells outside its footprint
-                    // are never marked by this view. Shape width 100, image 60: columns 20..79.
-                    // Width 101 also gives 20..79, leaving the spare column on the high side. The
-                    // pixel size must not exceed the shape size on either axis, or the offset goes
-                    // negative and the array index throws.
-                    vecStartPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
-                    vecEndPosition.X = vecStartPosition.X + nPixelsWidth - 1;
-                    // Rows run downward, so the first pixel row lands on the highest Y. Height 100,
-                    // image 40: rows run from 69 down to 30.
-                    vecEndPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
-                    vecStartPosition.Y = vecEndPosition.Y + nPixelsHeight - 1;
-
-                    for (nHeight = vecStartPosition.Y; nHeight >= vecEndPosition.Y; nHeight += -1)
+                    for (nWidth = vecStartPosition.X; nWidth <= vecEndPosition.X; nWidth++)
                     {
-                        for (nWidth = vecStartPosition.X; nWidth <= vecEndPosition.X; nWidth++)
+                        if (nPixels[nPixelIndex] == -1)
                         {
-                            if (nPixels[nPixelIndex] == -1)
-                            {
-                                nPixelEnd = 0;
-                            }
-                            else
-                            {
-                                nPixelEnd = 1;
-                            }
-
-                            // With nPixelEnd 0 the upper bound is -1 and the loop body never runs.
-                            // With 1 it fills depth 0..voxelShapeDepth-1.
-                            for (nDepth = 0; nDepth <= nPixelEnd * voxelShapeDepth - 1; nDepth++)
-                            {
-                                voxelList[nWidth, nHeight, nDepth] = 1;
-                            }
-
-                            nPixelIndex = nPixelIndex + 1;
+                            nPixelEnd = 0;
                         }
-                    }
-                }
-
-                // Each view reads its own pixel array from the start.
-                nPixelIndex = 0;
-
-                if (mctCCViewSide != null)
-                {
-                    mctCCViewSide.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
-
-                    vecEndPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
-                    vecStartPosition.Y = vecEndPosition.Y + nPixelsHeight - 1;
-                    // Z also runs high to low, so the first pixel column lands on the largest
-                    // depth. This matches the side quad, whose U runs toward -Z.
-                    vecEndPosition.Z = (voxelShapeDepth - nPixelsWidth) / 2;
-                    vecStartPosition.Z = vecEndPosition.Z + nPixelsWidth - 1;
-
-                    for (nHeight = vecStartPosition.Y; nHeight >= vecEndPosition.Y; nHeight += -1)
-                    {
-                        for (nDepth = vecStartPosition.Z; nDepth >= vecEndPosition.Z; nDepth += -1)
+                        else
                         {
-                            if (nPixels[nPixelIndex] == -1)
-                            {
-                                nPixelEnd = 0;
-                            }
-                            else
-                            {
-                                nPixelEnd = 1;
-                            }
-
-                            for (nWidth = 0; nWidth <= nPixelEnd * voxelShapeWidth - 1; nWidth++)
-                            {
-                                voxelList[nWidth, nHeight, nDepth] = 1;
-                            }
-
-                            nPixelIndex = nPixelIndex + 1;
+                            nPixelEnd = 1;
                         }
-                    }
-                }
 
-                nPixelIndex = 0;
-
-                if (mctCCViewTop != null)
-                {
-                    mctCCViewTop.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
-
-                    vecStartPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
-                    vecEndPosition.X = vecStartPosition.X + nPixelsWidth - 1;
-                    // Rows of the top image run from the largest depth down, matching the top
-                    // quad, whose V runs toward -Z.
-                    vecEndPosition.Z = (voxelShapeDepth - nPixelsHeight) / 2;
-                    vecStartPosition.Z = vecEndPosition.Z + nPixelsHeight - 1;
-
-                    for (nDepth = vecStartPosition.Z; nDepth >= vecEndPosition.Z; nDepth += -1)
-                    {
-                        for (nWidth = vecStartPosition.X; nWidth <= vecEndPosition.X; nWidth++)
+                        // With nPixelEnd 0 the upper bound is -1 and the loop body never runs.
+                        // With 1 it fills depth 0..voxelShapeDepth-1.
+                        for (nDepth = 0; nDepth <= nPixelEnd * voxelShapeDepth - 1; nDepth++)
                         {
-                            if (nPixels[nPixelIndex] == -1)
-                            {
-                                nPixelEnd = 0;
-                            }
-                            else
-                            {
-                                nPixelEnd = 1;
-                            }
-
-                            for (nHeight = 0; nHeight <= nPixelEnd * voxelShapeHeight - 1; nHeight++)
-                            {
-                                // Indexing from the top still covers every height
-                                // 0..voxelShapeHeight-1.
-                                voxelList[nWidth, voxelShapeHeight - nHeight - 1, nDepth] = 1;
-                            }
-
-                            nPixelIndex = nPixelIndex + 1;
+                            voxelList[nWidth, nHeight, nDepth] = 1;
                         }
+
+                        nPixelIndex = nPixelIndex + 1;
                     }
                 }
             }
-            catch (Exception)
+
+            // Each view reads its own pixel array from the start.
+            nPixelIndex = 0;
+
+            if (mctCCViewSide != null)
             {
-                throw;
+                mctCCViewSide.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
+
+                vecEndPosition.Y = (voxelShapeHeight - nPixelsHeight) / 2;
+                vecStartPosition.Y = vecEndPosition.Y + nPixelsHeight - 1;
+                // Z also runs high to low, so the first pixel column lands on the largest
+                // depth. This matches the side quad, whose U runs toward -Z.
+                vecEndPosition.Z = (voxelShapeDepth - nPixelsWidth) / 2;
+                vecStartPosition.Z = vecEndPosition.Z + nPixelsWidth - 1;
+
+                for (nHeight = vecStartPosition.Y; nHeight >= vecEndPosition.Y; nHeight += -1)
+                {
+                    for (nDepth = vecStartPosition.Z; nDepth >= vecEndPosition.Z; nDepth += -1)
+                    {
+                        if (nPixels[nPixelIndex] == -1)
+                        {
+                            nPixelEnd = 0;
+                        }
+                        else
+                        {
+                            nPixelEnd = 1;
+                        }
+
+                        for (nWidth = 0; nWidth <= nPixelEnd * voxelShapeWidth - 1; nWidth++)
+                        {
+                            voxelList[nWidth, nHeight, nDepth] = 1;
+                        }
+
+                        nPixelIndex = nPixelIndex + 1;
+                    }
+                }
+            }
+
+            nPixelIndex = 0;
+
+            if (mctCCViewTop != null)
+            {
+                mctCCViewTop.i_GetPixels(ref nPixels, ref nPixelsWidth, ref nPixelsHeight);
+
+                vecStartPosition.X = (voxelShapeWidth - nPixelsWidth) / 2;
+                vecEndPosition.X = vecStartPosition.X + nPixelsWidth - 1;
+                // Rows of the top image run from the largest depth down, matching the top
+                // quad, whose V runs toward -Z.
+                vecEndPosition.Z = (voxelShapeDepth - nPixelsHeight) / 2;
+                vecStartPosition.Z = vecEndPosition.Z + nPixelsHeight - 1;
+
+                for (nDepth = vecStartPosition.Z; nDepth >= vecEndPosition.Z; nDepth += -1)
+                {
+                    for (nWidth = vecStartPosition.X; nWidth <= vecEndPosition.X; nWidth++)
+                    {
+                        if (nPixels[nPixelIndex] == -1)
+                        {
+                            nPixelEnd = 0;
+                        }
+                        else
+                        {
+                            nPixelEnd = 1;
+                        }
+
+                        for (nHeight = 0; nHeight <= nPixelEnd * voxelShapeHeight - 1; nHeight++)
+                        {
+                            // Indexing from the top still covers every height
+                            // 0..voxelShapeHeight-1.
+                            voxelList[nWidth, voxelShapeHeight - nHeight - 1, nDepth] = 1;
+                        }
+
+                        nPixelIndex = nPixelIndex + 1;
+                    }
+                }
             }
         }
 		#endregion
@@ -843,88 +822,81 @@ namespace Avanti
         /// </summary>
         private void SetVoxels(ref int[,,] voxelList, int voxelShapeWidth, int voxelShapeHeight, int voxelShapeDepth, ref ACSG.CSGShape voxelShape)
         {
-            try
+            ACSG.CSGVectorLong vecVoxelPosition = new ACSG.CSGVectorLong();
+            ACSG.CSGVectorLong vecMinimumPosition = new ACSG.CSGVectorLong();
+            int nWidthCount = 0;
+
+            ACSG.CSGVectorLong vecIntersectionPosition = new ACSG.CSGVectorLong();
+
+            // The shape is centred on 0x40000080 on each axis. Unary minus applies before the
+            // division, so an odd size rounds toward zero: width 101 gives -50, and indices
+            // 0..100 map to 0x40000080-50 .. 0x40000080+50.
+            vecMinimumPosition.X = -voxelShapeWidth / 2 + SharedConstants.CSGVoxelShapePointOffset;
+            vecMinimumPosition.Y = -voxelShapeHeight / 2 + SharedConstants.CSGVoxelShapePointOffset;
+            vecMinimumPosition.Z = -voxelShapeDepth / 2 + SharedConstants.CSGVoxelShapePointOffset;
+
+            // calculate inner chunk intersection
+            vecIntersectionPosition.X = -(vecMinimumPosition.X % SharedConstants.CSGChunkSize);
+            // 0x40000080 is a multiple of 16 and the minimum stays positive, so % gives 0..15.
+            // Its negation is the first block start, which is 0 or negative. Width 100:
+            // minimum X is 0x40000080-50 and the remainder is 14. Blocks then start at -14, 2,
+            // 18, ... 98, and the first block's world start is 0x40000080-64, a multiple of
+            // 16.
+            vecIntersectionPosition.Y = -(vecMinimumPosition.Y % SharedConstants.CSGChunkSize);
+            vecIntersectionPosition.Z = -(vecMinimumPosition.Z % SharedConstants.CSGChunkSize);
+
+            // break up shape into 16x16x16 chunks and setup voxels per chunk
+            for (nWidthCount = vecIntersectionPosition.X; nWidthCount <= voxelShapeWidth - 1; nWidthCount += SharedConstants.CSGChunkSize)
             {
-                ACSG.CSGVectorLong vecVoxelPosition = new ACSG.CSGVectorLong();
-                ACSG.CSGVectorLong vecMinimumPosition = new ACSG.CSGVectorLong();
-                int nWidthCount = 0;
-
-                ACSG.CSGVectorLong vecIntersectionPosition = new ACSG.CSGVectorLong();
-
-                // The shape is centred on 0x40000080 on each axis. Unary minus applies before the
-                // division, so an odd size rounds toward zero: width 101 gives -50, and indices
-                // 0..100 map to 0x40000080-50 .. 0x40000080+50.
-                vecMinimumPosition.X = -voxelShapeWidth / 2 + SharedConstants.CSGVoxelShapePointOffset;
-                vecMinimumPosition.Y = -voxelShapeHeight / 2 + SharedConstants.CSGVoxelShapePointOffset;
-                vecMinimumPosition.Z = -voxelShapeDepth / 2 + SharedConstants.CSGVoxelShapePointOffset;
-
-                // calculate inner chunk intersection
-                vecIntersectionPosition.X = -(vecMinimumPosition.X % SharedConstants.CSGChunkSize);
-                // 0x40000080 is a multiple of 16 and the minimum stays positive, so % gives 0..15.
-                // Its negation is the first block start, which is 0 or negative. Width 100:
-                // minimum X is 0x40000080-50 and the remainder is 14. Blocks then start at -14, 2,
-                // 18, ... 98, and the first block's world start is 0x40000080-64, a multiple of
-                // 16.
-                vecIntersectionPosition.Y = -(vecMinimumPosition.Y % SharedConstants.CSGChunkSize);
-                vecIntersectionPosition.Z = -(vecMinimumPosition.Z % SharedConstants.CSGChunkSize);
-
-                // break up shape into 16x16x16 chunks and setup voxels per chunk
-                for (nWidthCount = vecIntersectionPosition.X; nWidthCount <= voxelShapeWidth - 1; nWidthCount += SharedConstants.CSGChunkSize)
+                int nHeightCount = 0;
+                for (nHeightCount = vecIntersectionPosition.Y; nHeightCount <= voxelShapeHeight - 1; nHeightCount += SharedConstants.CSGChunkSize)
                 {
-                    int nHeightCount = 0;
-                    for (nHeightCount = vecIntersectionPosition.Y; nHeightCount <= voxelShapeHeight - 1; nHeightCount += SharedConstants.CSGChunkSize)
+                    int nDepthCount = 0;
+                    for (nDepthCount = vecIntersectionPosition.Z; nDepthCount <= voxelShapeDepth - 1; nDepthCount += SharedConstants.CSGChunkSize)
                     {
-                        int nDepthCount = 0;
-                        for (nDepthCount = vecIntersectionPosition.Z; nDepthCount <= voxelShapeDepth - 1; nDepthCount += SharedConstants.CSGChunkSize)
+                        // First pass. A block gets a chunk only if it holds at least one cell
+                        // that is 0. The scan stops at the first such cell, so fully carved
+                        // blocks create no chunk.
+                        bool bChunkIsNeeded = false;
+
+                        int nChunkWidthMax = nWidthCount + SharedConstants.CSGChunkMax;
+                        // The last block on each axis is clamped to the array's upper bound,
+                        // so it may hold fewer than 16 cells.
+                        if (nChunkWidthMax > voxelShapeWidth - 1)
                         {
-                            // First pass. A block gets a chunk only if it holds at least one cell
-                            // that is 0. The scan stops at the first such cell, so fully carved
-                            // blocks create no chunk.
-                            bool bChunkIsNeeded = false;
+                            nChunkWidthMax = voxelShapeWidth - 1;
+                        }
 
-                            int nChunkWidthMax = nWidthCount + SharedConstants.CSGChunkMax;
-                            // The last block on each axis is clamped to the array's upper bound,
-                            // so it may hold fewer than 16 cells.
-                            if (nChunkWidthMax > voxelShapeWidth - 1)
-                            {
-                                nChunkWidthMax = voxelShapeWidth - 1;
-                            }
+                        int nChunkHeightMax = nHeightCount + SharedConstants.CSGChunkMax;
+                        if (nChunkHeightMax > voxelShapeHeight - 1)
+                        {
+                            nChunkHeightMax = voxelShapeHeight - 1;
+                        }
 
-                            int nChunkHeightMax = nHeightCount + SharedConstants.CSGChunkMax;
-                            if (nChunkHeightMax > voxelShapeHeight - 1)
-                            {
-                                nChunkHeightMax = voxelShapeHeight - 1;
-                            }
+                        int nChunkDepthMax = nDepthCount + SharedConstants.CSGChunkMax;
+                        if (nChunkDepthMax > voxelShapeDepth - 1)
+                        {
+                            nChunkDepthMax = voxelShapeDepth - 1;
+                        }
 
-                            int nChunkDepthMax = nDepthCount + SharedConstants.CSGChunkMax;
-                            if (nChunkDepthMax > voxelShapeDepth - 1)
+                        int nWidth = 0;
+                        int nHeight = 0;
+                        int nDepth = 0;
+                        for (nWidth = nWidthCount; nWidth <= nChunkWidthMax; nWidth++)
+                        {
+                            for (nHeight = nHeightCount; nHeight <= nChunkHeightMax; nHeight++)
                             {
-                                nChunkDepthMax = voxelShapeDepth - 1;
-                            }
-
-                            int nWidth = 0;
-                            int nHeight = 0;
-                            int nDepth = 0;
-                            for (nWidth = nWidthCount; nWidth <= nChunkWidthMax; nWidth++)
-                            {
-                                for (nHeight = nHeightCount; nHeight <= nChunkHeightMax; nHeight++)
+                                for (nDepth = nDepthCount; nDepth <= nChunkDepthMax; nDepth++)
                                 {
-                                    for (nDepth = nDepthCount; nDepth <= nChunkDepthMax; nDepth++)
+                                    // The first block on each axis may start below index 0.
+                                    // Those positions lie outside the array and are skipped.
+                                    if (nWidth >= 0 & nHeight >= 0 & nDepth >= 0)
                                     {
-                                        // The first block on each axis may start below index 0.
-                                        // Those positions lie outside the array and are skipped.
-                                        if (nWidth >= 0 & nHeight >= 0 & nDepth >= 0)
+                                        if (voxelList[nWidth, nHeight, nDepth] == 0)
                                         {
-                                            if (voxelList[nWidth, nHeight, nDepth] == 0)
-                                            {
-                                                bChunkIsNeeded = true;
-                                                break;
-                                            }
+                                            bChunkIsNeeded = true;
+                                            break;
                                         }
-                                    }
-                                    if (bChunkIsNeeded)
-                                    {
-                                        break;
                                     }
                                 }
                                 if (bChunkIsNeeded)
@@ -932,51 +904,51 @@ namespace Avanti
                                     break;
                                 }
                             }
-
-                            //If voxels are within this chunk create it
                             if (bChunkIsNeeded)
                             {
-                                // World position of the block's lower corner, a multiple of 16,
-                                // used to look up its chunk.
-                                vecVoxelPosition.X = nWidthCount + vecMinimumPosition.X;
-                                vecVoxelPosition.Y = nHeightCount + vecMinimumPosition.Y;
-                                vecVoxelPosition.Z = nDepthCount + vecMinimumPosition.Z;
+                                break;
+                            }
+                        }
 
-                                ACSG.CSGVoxelChunk vcThisVoxelChunk = voxelShape.i_VoxelShape.GetVoxelChunk(ref vecVoxelPosition);
+                        //If voxels are within this chunk create it
+                        if (bChunkIsNeeded)
+                        {
+                            // World position of the block's lower corner, a multiple of 16,
+                            // used to look up its chunk.
+                            vecVoxelPosition.X = nWidthCount + vecMinimumPosition.X;
+                            vecVoxelPosition.Y = nHeightCount + vecMinimumPosition.Y;
+                            vecVoxelPosition.Z = nDepthCount + vecMinimumPosition.Z;
 
-                                for (nWidth = nWidthCount; nWidth <= nChunkWidthMax; nWidth++)
+                            ACSG.CSGVoxelChunk vcThisVoxelChunk = voxelShape.i_VoxelShape.GetVoxelChunk(ref vecVoxelPosition);
+
+                            for (nWidth = nWidthCount; nWidth <= nChunkWidthMax; nWidth++)
+                            {
+                                for (nHeight = nHeightCount; nHeight <= nChunkHeightMax; nHeight++)
                                 {
-                                    for (nHeight = nHeightCount; nHeight <= nChunkHeightMax; nHeight++)
+                                    for (nDepth = nDepthCount; nDepth <= nChunkDepthMax; nDepth++)
                                     {
-                                        for (nDepth = nDepthCount; nDepth <= nChunkDepthMax; nDepth++)
+                                        if (nWidth >= 0 & nHeight >= 0 & nDepth >= 0)
                                         {
-                                            if (nWidth >= 0 & nHeight >= 0 & nDepth >= 0)
+                                            if (voxelList[nWidth, nHeight, nDepth] == 0)
                                             {
-                                                if (voxelList[nWidth, nHeight, nDepth] == 0)
-                                                {
-                                                    // Subtraction binds tighter than &, so this is
-                                                    // (nWidth - intersection) & 15, the cell's offset
-                                                    // inside its chunk (0..15). Width 100: index 0 gives
-                                                    // 14, and index 2 starts the next chunk at 0.
-                                                    vecVoxelPosition.X = nWidth - vecIntersectionPosition.X & SharedConstants.CSGChunkMax;
-                                                    vecVoxelPosition.Y = nHeight - vecIntersectionPosition.Y & SharedConstants.CSGChunkMax;
-                                                    vecVoxelPosition.Z = nDepth - vecIntersectionPosition.Z & SharedConstants.CSGChunkMax;
+                                                // Subtraction binds tighter than &, so this is
+                                                // (nWidth - intersection) & 15, the cell's offset
+                                                // inside its chunk (0..15). Width 100: index 0 gives
+                                                // 14, and index 2 starts the next chunk at 0.
+                                                vecVoxelPosition.X = nWidth - vecIntersectionPosition.X & SharedConstants.CSGChunkMax;
+                                                vecVoxelPosition.Y = nHeight - vecIntersectionPosition.Y & SharedConstants.CSGChunkMax;
+                                                vecVoxelPosition.Z = nDepth - vecIntersectionPosition.Z & SharedConstants.CSGChunkMax;
 
-                                                    vcThisVoxelChunk.InitializeVoxelDetails(ref vecVoxelPosition, 32, 1);
-                                                }
+                                                vcThisVoxelChunk.InitializeVoxelDetails(ref vecVoxelPosition, 32, 1);
                                             }
                                         }
                                     }
                                 }
                             }
                         }
-
                     }
+
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
         }
 		#endregion
@@ -984,160 +956,145 @@ namespace Avanti
 		#region SideView
         private void SideView()
         {
-            try
+            int nImageWidth = 0;
+            int nImageHeight = 0;
+
+            string sTempFile = null;
+            string sTempPath = string.Empty;
+
+            ACSG.CSGVector vecPoint;
+            ACSG.CSGVector vecNormal;
+            ACSG.CSGUV uvTextureUV;
+
+            sTempFile = SelectImage();
+
+            if (sTempFile.Length > 0)
             {
-                int nImageWidth = 0;
-                int nImageHeight = 0;
 
-                string sTempFile = null;
-                string sTempPath = string.Empty;
-
-                ACSG.CSGVector vecPoint;
-                ACSG.CSGVector vecNormal;
-                ACSG.CSGUV uvTextureUV;
-
-                sTempFile = SelectImage();
-
-                if (sTempFile.Length > 0)
+                if (mcgCCViewsGroup == null)
                 {
-
-                    if (mcgCCViewsGroup == null)
-                    {
-                        mcgCCViewsGroup = SharedVariables.CSceneGraph.CreateGroup(uiResultViewport.GetScene());
-                        mcgCCViewsGroup.i_Hide = true;
-                    }
-                    if (mcsCCViewSide == null)
-                    {
-                        mcsCCViewSide = SharedVariables.CSceneGraph.CreateShape();
-                        mcgCCViewsGroup.AddShape(mcsCCViewSide);
-                    }
-
-                    mctCCViewSide = null;
-
-                    sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
-                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
-                    mctCCViewSide = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
-
-                    ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
-                    material.DoubleSided = true;
-                    material.Texture = mctCCViewSide;
-
-                    mcsCCViewSide.Clear();
-                    var face = mcsCCViewSide.CreateFace();
-
-                    // Quad in the X=0 plane. U runs from +Z to -Z: width 101 gives Z from 50 down
-                    // to -51, matching the side view's depth order in IdentifyVoxelsFromTextures.
-                    vecPoint = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, nImageWidth / 2);
-                    vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, -nImageWidth + (nImageWidth / 2));
-                    vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), -nImageWidth + (nImageWidth / 2));
-                    vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), nImageWidth / 2);
-                    vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-
-                    mcsCCViewSide.ApplyMaterial(material);
+                    mcgCCViewsGroup = SharedVariables.CSceneGraph.CreateGroup(uiResultViewport.GetScene());
+                    mcgCCViewsGroup.i_Hide = true;
                 }
-                else if (mcsCCViewSide != null)
+                if (mcsCCViewSide == null)
                 {
-                    mcsCCViewSide.Clear();
-                    mctCCViewSide = null;
+                    mcsCCViewSide = SharedVariables.CSceneGraph.CreateShape();
+                    mcgCCViewsGroup.AddShape(mcsCCViewSide);
                 }
 
-                BuildFromTextures();
+                mctCCViewSide = null;
 
+                sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
+                SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
+                mctCCViewSide = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
+
+                ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
+                material.DoubleSided = true;
+                material.Texture = mctCCViewSide;
+
+                mcsCCViewSide.Clear();
+                var face = mcsCCViewSide.CreateFace();
+
+                // Quad in the X=0 plane. U runs from +Z to -Z: width 101 gives Z from 50 down
+                // to -51, matching the side view's depth order in IdentifyVoxelsFromTextures.
+                vecPoint = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, nImageWidth / 2);
+                vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(0, nImageHeight / 2, -nImageWidth + (nImageWidth / 2));
+                vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), -nImageWidth + (nImageWidth / 2));
+                vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(0, -nImageHeight + (nImageHeight / 2), nImageWidth / 2);
+                vecNormal = sceneGraphFunctions.CreateVector(-1, 0, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+
+                mcsCCViewSide.ApplyMaterial(material);
             }
-            catch (Exception)
+            else if (mcsCCViewSide != null)
             {
-                throw;
+                mcsCCViewSide.Clear();
+                mctCCViewSide = null;
             }
+
+            BuildFromTextures();
         }
 		#endregion
 
 		#region TopView
         private void TopView()
         {
-            try
+            int nImageWidth = 0;
+            int nImageHeight = 0;
+
+            string sTempFile = null;
+            string sTempPath = string.Empty;
+
+            ACSG.CSGVector vecPoint;
+            ACSG.CSGVector vecNormal;
+            ACSG.CSGUV uvTextureUV;
+
+            sTempFile = SelectImage();
+
+            if (sTempFile.Length > 0)
             {
-                int nImageWidth = 0;
-                int nImageHeight = 0;
-
-                string sTempFile = null;
-                string sTempPath = string.Empty;
-
-                ACSG.CSGVector vecPoint;
-                ACSG.CSGVector vecNormal;
-                ACSG.CSGUV uvTextureUV;
-
-                sTempFile = SelectImage();
-
-                if (sTempFile.Length > 0)
+                if (mcgCCViewsGroup == null)
                 {
-                    if (mcgCCViewsGroup == null)
-                    {
-                        mcgCCViewsGroup = SharedVariables.CSceneGraph.CreateGroup(uiResultViewport.GetScene());
-                        mcgCCViewsGroup.i_Hide = true;
-                    }
-                    if (mcsCCViewTop == null)
-                    {
-                        mcsCCViewTop = SharedVariables.CSceneGraph.CreateShape();
-                        mcgCCViewsGroup.AddShape(mcsCCViewTop);
-                    }
-
-                    mctCCViewTop = null;
-
-                    sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
-                    SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
-                    mctCCViewTop = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
-
-                    ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
-                    material.DoubleSided = true;
-                    material.Texture = mctCCViewTop;
-
-                    mcsCCViewTop.Clear();
-                    var face = mcsCCViewTop.CreateFace();
-
-                    // Quad in the Y=0 plane. V runs from +Z to -Z, matching the top view's depth
-                    // order in IdentifyVoxelsFromTextures.
-                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, nImageHeight / 2);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, nImageHeight / 2);
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-                    vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
-                    vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
-                    uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
-                    face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
-
-                    mcsCCViewTop.ApplyMaterial(material);
+                    mcgCCViewsGroup = SharedVariables.CSceneGraph.CreateGroup(uiResultViewport.GetScene());
+                    mcgCCViewsGroup.i_Hide = true;
                 }
-                else if (mcsCCViewTop != null)
+                if (mcsCCViewTop == null)
                 {
-                    mcsCCViewTop.Clear();
-                    mctCCViewTop = null;
+                    mcsCCViewTop = SharedVariables.CSceneGraph.CreateShape();
+                    mcgCCViewsGroup.AddShape(mcsCCViewTop);
                 }
 
-                BuildFromTextures();
+                mctCCViewTop = null;
+
+                sTempPath = System.IO.Path.GetDirectoryName(sTempFile) + @"\";
+                SharedVariables.CSceneGraph.AddSearchPath(sTempPath, 1);
+                mctCCViewTop = SharedVariables.CSceneGraph.CreateTexture(sTempFile, ACSG.CSGAlphaChannelUse.csgalphaNone, false, string.Empty, string.Empty, 0.0f, string.Empty, string.Empty, string.Empty, ref nImageWidth, ref nImageHeight);
+
+                ACSG.CSGMaterial material = SharedVariables.CSceneGraph.CreateMaterial();
+                material.DoubleSided = true;
+                material.Texture = mctCCViewTop;
+
+                mcsCCViewTop.Clear();
+                var face = mcsCCViewTop.CreateFace();
+
+                // Quad in the Y=0 plane. V runs from +Z to -Z, matching the top view's depth
+                // order in IdentifyVoxelsFromTextures.
+                vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, nImageHeight / 2);
+                vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(0, 0);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, nImageHeight / 2);
+                vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(1, 0);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(nImageWidth - nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
+                vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(1, 1);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+                vecPoint = sceneGraphFunctions.CreateVector(-nImageWidth / 2, 0, -nImageHeight + (nImageHeight / 2));
+                vecNormal = sceneGraphFunctions.CreateVector(0, 1, 0);
+                uvTextureUV = sceneGraphFunctions.CreateUV(0, 1);
+                face.AddPointXYZUV(ref vecPoint, ref vecNormal, ref uvTextureUV);
+
+                mcsCCViewTop.ApplyMaterial(material);
             }
-            catch (Exception)
+            else if (mcsCCViewTop != null)
             {
-                throw;
+                mcsCCViewTop.Clear();
+                mctCCViewTop = null;
             }
+
+            BuildFromTextures();
         }
 		#endregion
 
@@ -1153,41 +1110,34 @@ namespace Avanti
         /// </summary>
         private void uiMainToolStripButton_Click(object sender, EventArgs e)
         {
-            try
-            {
-                var ts = (ToolStripItem)sender;
+            var ts = (ToolStripItem)sender;
 
-                switch (ts.Tag?.ToString())
-                {
-                    case "Orbit":
-                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyOrbit;
-                        break;
-                    case "Pan":
-                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyPan;
-                        break;
-                    case "Zoom":
-                        uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyZoom;
-                        break;
-                    case "ZoomExtents":
-                        if (mcsResultShape != null)
-                        {
-                            uiResultViewport.ZoomExtents(1f);
-                        }
-                        break;
-                    case "Front":
-                        FrontView();
-                        break;
-                    case "Side":
-                        SideView();
-                        break;
-                    case "Top":
-                        TopView();
-                        break;
-                }
-            }
-            catch (Exception)
+            switch (ts.Tag?.ToString())
             {
-                throw;
+                case "Orbit":
+                    uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyOrbit;
+                    break;
+                case "Pan":
+                    uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyPan;
+                    break;
+                case "Zoom":
+                    uiResultViewport.NavigationMode = SolraLio.CVPNavigationMode.CVPNavigationModeEasyZoom;
+                    break;
+                case "ZoomExtents":
+                    if (mcsResultShape != null)
+                    {
+                        uiResultViewport.ZoomExtents(1f);
+                    }
+                    break;
+                case "Front":
+                    FrontView();
+                    break;
+                case "Side":
+                    SideView();
+                    break;
+                case "Top":
+                    TopView();
+                    break;
             }
         }
 		#endregion

@@ -15,59 +15,45 @@ namespace Avanti
 
         public static void InitializeMinecraftMaterial(CSGShape shape)
         {
-            try
+            String FilePath = Path.GetDirectoryName(Path.GetFullPath(Application.ExecutablePath)) + "\\";
+            SharedVariables.CSceneGraph.AddSearchPath(FilePath, 0);
+            FilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Avanti\\";
+            SharedVariables.CSceneGraph.AddSearchPath(FilePath, 0);
+            shape.SetVoxelTextures("terrain.png", "terraingrid.png", "grasscolor.png", "foliagecolor.png", "lightmap.png");
+            for (int bl = 0; bl < 256; bl++)
             {
-                String FilePath = Path.GetDirectoryName(Path.GetFullPath(Application.ExecutablePath)) + "\\";
-                SharedVariables.CSceneGraph.AddSearchPath(FilePath, 0);
-                FilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Avanti\\";
-                SharedVariables.CSceneGraph.AddSearchPath(FilePath, 0);
-                shape.SetVoxelTextures("terrain.png", "terraingrid.png", "grasscolor.png", "foliagecolor.png", "lightmap.png");
-                for (int bl = 0; bl < 256; bl++)
-                {
-                    shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_POSX, BlockInfo.BlockTable[bl].TextureIDs[Convert.ToInt32(WorldOrientation.PositiveZ)]);
-                    shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_NEGZ, BlockInfo.BlockTable[bl].TextureIDs[Convert.ToInt32(WorldOrientation.NegativeX)]);
-                    shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_POSZ, BlockInfo.BlockTable[bl].TextureIDs[Convert.ToInt32(WorldOrientation.NegativeY)]);
-                    shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_POSY, BlockInfo.BlockTable[bl].TextureIDs[Convert.ToInt32(WorldOrientation.PositiveY)]);
-                    shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_NEGX, BlockInfo.BlockTable[bl].TextureIDs[Convert.ToInt32(WorldOrientation.PositiveX)]);
-                    shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_NEGY, BlockInfo.BlockTable[bl].TextureIDs[Convert.ToInt32(WorldOrientation.NegativeZ)]);
-                }
-            }
-            catch (Exception)
-            {
-                throw;
+                shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_POSX, BlockInfo.BlockTable[bl].TextureIDs[(int)WorldOrientation.PositiveZ]);
+                shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_NEGZ, BlockInfo.BlockTable[bl].TextureIDs[(int)WorldOrientation.NegativeX]);
+                shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_POSZ, BlockInfo.BlockTable[bl].TextureIDs[(int)WorldOrientation.NegativeY]);
+                shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_POSY, BlockInfo.BlockTable[bl].TextureIDs[(int)WorldOrientation.PositiveY]);
+                shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_NEGX, BlockInfo.BlockTable[bl].TextureIDs[(int)WorldOrientation.PositiveX]);
+                shape.SetVoxelMaterialSideTextureIndex((byte)bl, CSGOrientation.CSG_ORIENT_NEGY, BlockInfo.BlockTable[bl].TextureIDs[(int)WorldOrientation.NegativeZ]);
             }
         }
 
         public static void InitializeMinecraftBlockStates()
         {
-            try
+            Array.Resize(ref BlockStates, 256);
+            for (int i = 0; i < 256; i++)
             {
-                Array.Resize(ref BlockStates, 256);
-                for (int i = 0; i < 256; i++)
-                {
-                    if (i == BlockInfo.Grass.ID)
-                        BlockStates[i] = 33;
-                    else if (i == BlockInfo.Leaves.ID || i == BlockInfo.Vines.ID || i == BlockInfo.PumpkinStem.ID || i == BlockInfo.MelonStem.ID || i == BlockInfo.LillyPad.ID)
-                        BlockStates[i] = 67;
-                    else if (i == BlockInfo.TallGrass.ID)
-                        BlockStates[i] = 66;
-                    else if (i == BlockInfo.Water.ID || i == BlockInfo.StationaryWater.ID || i == BlockInfo.Ice.ID || i == BlockInfo.EndPortalFrame.ID)
-                        BlockStates[i] = 228;
-                    else if (i == BlockInfo.Snow.ID || i == BlockInfo.StonePlate.ID || i == BlockInfo.WoodPlate.ID || i == BlockInfo.Trapdoor.ID || i == BlockInfo.BrickStairs.ID || i == BlockInfo.CobbleStairs.ID || i == BlockInfo.NetherBrickStairs.ID || i == BlockInfo.StoneBrickStairs.ID || i == BlockInfo.WoodStairs.ID)
-                        BlockStates[i] = 128;
-                    else if (i == BlockInfo.WoodSlab.ID || i == BlockInfo.StoneSlab.ID || i == BlockInfo.CakeBlock.ID || i == BlockInfo.Bed.ID)
-                        BlockStates[i] = 160;
-                    else if (i == BlockInfo.EnchantmentTable.ID)
-                        BlockStates[i] = 192;
-                    else if (i == BlockInfo.RedRose.ID || i == BlockInfo.YellowFlower.ID || i == BlockInfo.RedMushroom.ID || i == BlockInfo.DeadShrub.ID || i == BlockInfo.BrownMushroom.ID || i == BlockInfo.Crops.ID || i == BlockInfo.IronBars.ID || i == BlockInfo.Cobweb.ID || i == BlockInfo.GlassPane.ID || i == BlockInfo.Glass.ID || i == BlockInfo.PoweredRail.ID || i == BlockInfo.DetectorRail.ID || i == BlockInfo.Torch.ID || i == BlockInfo.RedstoneTorch.ID || i == BlockInfo.RedstoneTorchOn.ID || i == BlockInfo.BrewingStand.ID || i == BlockInfo.Cauldron.ID || i == BlockInfo.EndPortal.ID || i == BlockInfo.NetherWart.ID || i == BlockInfo.CakeBlock.ID || i == BlockInfo.Sapling.ID || i == BlockInfo.RedstoneWire.ID || i == BlockInfo.WoodDoor.ID || i == BlockInfo.Ladder.ID || i == BlockInfo.Rails.ID || i == BlockInfo.Cactus.ID || i == BlockInfo.SugarCane.ID || i == BlockInfo.MonsterSpawner.ID || i ==BlockInfo.Lever.ID || i == BlockInfo.EndPortalFrame.ID)
-                        BlockStates[i] = 64;
-                    else
-                        BlockStates[i] = 32;
-                }
-            }
-            catch (Exception)
-            {
-                throw;
+                if (i == BlockInfo.Grass.ID)
+                    BlockStates[i] = 33;
+                else if (i == BlockInfo.Leaves.ID || i == BlockInfo.Vines.ID || i == BlockInfo.PumpkinStem.ID || i == BlockInfo.MelonStem.ID || i == BlockInfo.LillyPad.ID)
+                    BlockStates[i] = 67;
+                else if (i == BlockInfo.TallGrass.ID)
+                    BlockStates[i] = 66;
+                else if (i == BlockInfo.Water.ID || i == BlockInfo.StationaryWater.ID || i == BlockInfo.Ice.ID || i == BlockInfo.EndPortalFrame.ID)
+                    BlockStates[i] = 228;
+                else if (i == BlockInfo.Snow.ID || i == BlockInfo.StonePlate.ID || i == BlockInfo.WoodPlate.ID || i == BlockInfo.Trapdoor.ID || i == BlockInfo.BrickStairs.ID || i == BlockInfo.CobbleStairs.ID || i == BlockInfo.NetherBrickStairs.ID || i == BlockInfo.StoneBrickStairs.ID || i == BlockInfo.WoodStairs.ID)
+                    BlockStates[i] = 128;
+                else if (i == BlockInfo.WoodSlab.ID || i == BlockInfo.StoneSlab.ID || i == BlockInfo.CakeBlock.ID || i == BlockInfo.Bed.ID)
+                    BlockStates[i] = 160;
+                else if (i == BlockInfo.EnchantmentTable.ID)
+                    BlockStates[i] = 192;
+                else if (i == BlockInfo.RedRose.ID || i == BlockInfo.YellowFlower.ID || i == BlockInfo.RedMushroom.ID || i == BlockInfo.DeadShrub.ID || i == BlockInfo.BrownMushroom.ID || i == BlockInfo.Crops.ID || i == BlockInfo.IronBars.ID || i == BlockInfo.Cobweb.ID || i == BlockInfo.GlassPane.ID || i == BlockInfo.Glass.ID || i == BlockInfo.PoweredRail.ID || i == BlockInfo.DetectorRail.ID || i == BlockInfo.Torch.ID || i == BlockInfo.RedstoneTorch.ID || i == BlockInfo.RedstoneTorchOn.ID || i == BlockInfo.BrewingStand.ID || i == BlockInfo.Cauldron.ID || i == BlockInfo.EndPortal.ID || i == BlockInfo.NetherWart.ID || i == BlockInfo.CakeBlock.ID || i == BlockInfo.Sapling.ID || i == BlockInfo.RedstoneWire.ID || i == BlockInfo.WoodDoor.ID || i == BlockInfo.Ladder.ID || i == BlockInfo.Rails.ID || i == BlockInfo.Cactus.ID || i == BlockInfo.SugarCane.ID || i == BlockInfo.MonsterSpawner.ID || i ==BlockInfo.Lever.ID || i == BlockInfo.EndPortalFrame.ID)
+                    BlockStates[i] = 64;
+                else
+                    BlockStates[i] = 32;
             }
         }
 

@@ -515,246 +515,232 @@ namespace Avanti
 		private void IdentifyVoxels(ref int[,,] voxelList, int voxelExtent,
 			float fillFront, float fillRear, float fillTop, float fillBottom, float fillLeft, float fillRight)
 		{
-			try
+			byte[] voxelDepthLine = new byte[0];
+			float midX = 0.0f;
+			float midY = 0.0f;
+			float midZ = 0.0f;
+			int orientationIndex = default(int);
+			float voxelDepth = 0.0f;
+			float detailedVoxelSize = 0.0f;
+			CSGVector samplingShapePosition = default(CSGVector);
+			
+			voxelDepth = this.uiSamplingViewport.BackClippingPlane;
+			detailedVoxelSize = voxelExtent;
+			
+			
+			//Render all 6 viewing directions and determine layers of voxels to fill.
+			for (orientationIndex = 0; orientationIndex <= 5; orientationIndex++)
 			{
-				byte[] voxelDepthLine = new byte[0];
-				float midX = 0.0f;
-				float midY = 0.0f;
-				float midZ = 0.0f;
-				int orientationIndex = default(int);
-				float voxelDepth = 0.0f;
-				float detailedVoxelSize = 0.0f;
-				CSGVector samplingShapePosition = default(CSGVector);
-				
-				voxelDepth = this.uiSamplingViewport.BackClippingPlane;
-				detailedVoxelSize = voxelExtent;
-				
-				
-				//Render all 6 viewing directions and determine layers of voxels to fill.
-				for (orientationIndex = 0; orientationIndex <= 5; orientationIndex++)
+				float offsetSamplingPoint = 0.0F;
+				offsetSamplingPoint = voxelDepth / 2;
+				if (orientationIndex == 0)
 				{
-					float offsetSamplingPoint = 0.0F;
-					offsetSamplingPoint = voxelDepth / 2;
-					if (orientationIndex == 0)
+					//Front view.
+					samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, 0, offsetSamplingPoint);
+					this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
+					this.uiSamplingViewport.SetCameraOrientation(0, 0, 1, 0, 1, 0);
+					this.uiSamplingViewport.SetCameraPosition(0, 0, 0);
+				}
+				else if (orientationIndex == 1)
+				{
+					//Rear view.
+					samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, 0, -offsetSamplingPoint);
+					this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
+					this.uiSamplingViewport.SetCameraOrientation(0, 0, -1, 0, 1, 0);
+					// The camera shifts by one voxel width, BackClippingPlane / voxelExtent,
+					// e.g. 2.45 / 27 is about 0.09 units. The right and bottom views apply the
+					// same shift along Z.
+					this.uiSamplingViewport.SetCameraPosition(-this.uiSamplingViewport.FieldOfView * 2 / detailedVoxelSize, 0, 0);
+				}
+				else if (orientationIndex == 2)
+				{
+					//Left.
+					samplingShapePosition = this.sceneGraphFunctions.CreateVector(offsetSamplingPoint, 0, 0);
+					this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
+					this.uiSamplingViewport.SetCameraOrientation(1, 0, 0, 0, 1, 0);
+					this.uiSamplingViewport.SetCameraPosition(0, 0, 0);
+				}
+				else if (orientationIndex == 3)
+				{
+					//Right.
+					samplingShapePosition = this.sceneGraphFunctions.CreateVector(-offsetSamplingPoint, 0, 0);
+					this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
+					this.uiSamplingViewport.SetCameraOrientation(-1, 0, 0, 0, 1, 0);
+					this.uiSamplingViewport.SetCameraPosition(0, 0, this.uiSamplingViewport.FieldOfView * 2 / detailedVoxelSize);
+				}
+				else if (orientationIndex == 4)
+				{
+					//Top.
+					samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, -offsetSamplingPoint, 0);
+					this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
+					this.uiSamplingViewport.SetCameraOrientation(0, -1, 0, 0, 0, 1);
+					this.uiSamplingViewport.SetCameraPosition(0, 0, 0);
+				}
+				else
+				{
+					//Bottom.
+					samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, offsetSamplingPoint, 0);
+					this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
+					this.uiSamplingViewport.SetCameraOrientation(0, 1, 0, 0, 0, -1);
+					this.uiSamplingViewport.SetCameraPosition(0, 0, this.uiSamplingViewport.FieldOfView * 2 / detailedVoxelSize);
+				}
+				this.uiSamplingViewport.RenderAllViews();
+				
+				for (int voxelY = 0; voxelY <= voxelExtent - 1; voxelY++)
+				{
+					// This reads row voxelY of the depth image. The buffer must hold at least
+					// 2 * voxelExtent bytes.
+					this.uiSamplingViewport.GetDepthBufferLine(ref voxelDepthLine, ref voxelExtent, ref voxelY);
+					for (int voxelX = 0; voxelX <= voxelExtent - 1; voxelX++)
 					{
-						//Front view.
-						samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, 0, offsetSamplingPoint);
-						this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
-						this.uiSamplingViewport.SetCameraOrientation(0, 0, 1, 0, 1, 0);
-						this.uiSamplingViewport.SetCameraPosition(0, 0, 0);
-					}
-					else if (orientationIndex == 1)
-					{
-						//Rear view.
-						samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, 0, -offsetSamplingPoint);
-						this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
-						this.uiSamplingViewport.SetCameraOrientation(0, 0, -1, 0, 1, 0);
-						// The camera shifts by one voxel width, BackClippingPlane / voxelExtent,
-						// e.g. 2.45 / 27 is about 0.09 units. The right and bottom views apply the
-						// same shift along Z.
-						this.uiSamplingViewport.SetCameraPosition(-this.uiSamplingViewport.FieldOfView * 2 / detailedVoxelSize, 0, 0);
-					}
-					else if (orientationIndex == 2)
-					{
-						//Left.
-						samplingShapePosition = this.sceneGraphFunctions.CreateVector(offsetSamplingPoint, 0, 0);
-						this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
-						this.uiSamplingViewport.SetCameraOrientation(1, 0, 0, 0, 1, 0);
-						this.uiSamplingViewport.SetCameraPosition(0, 0, 0);
-					}
-					else if (orientationIndex == 3)
-					{
-						//Right.
-						samplingShapePosition = this.sceneGraphFunctions.CreateVector(-offsetSamplingPoint, 0, 0);
-						this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
-						this.uiSamplingViewport.SetCameraOrientation(-1, 0, 0, 0, 1, 0);
-						this.uiSamplingViewport.SetCameraPosition(0, 0, this.uiSamplingViewport.FieldOfView * 2 / detailedVoxelSize);
-					}
-					else if (orientationIndex == 4)
-					{
-						//Top.
-						samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, -offsetSamplingPoint, 0);
-						this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
-						this.uiSamplingViewport.SetCameraOrientation(0, -1, 0, 0, 0, 1);
-						this.uiSamplingViewport.SetCameraPosition(0, 0, 0);
-					}
-					else
-					{
-						//Bottom.
-						samplingShapePosition = this.sceneGraphFunctions.CreateVector(0, offsetSamplingPoint, 0);
-						this.samplingPositioningGroup.SetPosition(this.samplingPositioningGroup.Parent, -1, ref samplingShapePosition);
-						this.uiSamplingViewport.SetCameraOrientation(0, 1, 0, 0, 0, -1);
-						this.uiSamplingViewport.SetCameraPosition(0, 0, this.uiSamplingViewport.FieldOfView * 2 / detailedVoxelSize);
-					}
-					this.uiSamplingViewport.RenderAllViews();
-					
-					for (int voxelY = 0; voxelY <= voxelExtent - 1; voxelY++)
-					{
-						// This reads row voxelY of the depth image. The buffer must hold at least
-						// 2 * voxelExtent bytes.
-						this.uiSamplingViewport.GetDepthBufferLine(ref voxelDepthLine, ref voxelExtent, ref voxelY);
-						for (int voxelX = 0; voxelX <= voxelExtent - 1; voxelX++)
+						// Each depth pixel is two bytes, low byte first. The 16-bit value is
+						// scaled to 0..1 by 65535, so bytes 0x00, 0x80 give 32768/65535, about
+						// 0.5.
+						var depth = (voxelDepthLine[(voxelX * 2) + 1] * 256 + voxelDepthLine[(voxelX * 2) + 0]) / 65535f;
+						this.uiSamplingViewport.ViewportInverseTransform(0, voxelX, voxelY, depth, ref midX, ref midY, ref midZ);
+						int layeredIndex = 0;
+						if (orientationIndex == 0)
 						{
-							// Each depth pixel is two bytes, low byte first. The 16-bit value is
-							// scaled to 0..1 by 65535, so bytes 0x00, 0x80 give 32768/65535, about
-							// 0.5.
-							var depth = (voxelDepthLine[(voxelX * 2) + 1] * 256 + voxelDepthLine[(voxelX * 2) + 0]) / 65535f;
-							this.uiSamplingViewport.ViewportInverseTransform(0, voxelX, voxelY, depth, ref midX, ref midY, ref midZ);
-							int layeredIndex = 0;
-							if (orientationIndex == 0)
+							layeredIndex = 0;
+							// A cell value of 1 marks space in front of the surface. Cells
+							// that no view marks stay 0 and become blocks in SetVoxels. The
+							// run length is the hit depth in voxel units minus the margin:
+							// midZ at half of voxelDepth with extent 27 gives 13.5 - 1.9 =
+							// 11.6, ceiling 12, so layers 0..11 are marked. The count must
+							// stay at most voxelExtent or the index leaves the array.
+							for (; layeredIndex <= Math.Ceiling(midZ / voxelDepth * detailedVoxelSize - fillFront) - 1; layeredIndex++)
 							{
+								voxelList[voxelX, voxelY, layeredIndex] = 1;
+							}
+						}
+						else
+						{
+							int orientationMatrixX = 0;
+							int orientationMatrixZ = 0;
+							if (orientationIndex == 1)
+							{
+								// The rear view sees X mirrored, so pixel column voxelX maps
+								// to grid column voxelExtent - voxelX - 1, and layers run
+								// inward from the last Z slice.
+								orientationMatrixX = voxelExtent - voxelX - 1;
+								orientationMatrixZ = voxelExtent - 1;
 								layeredIndex = 0;
-								// A cell value of 1 marks space in front of the surface. Cells
-								// that no view marks stay 0 and become blocks in SetVoxels. The
-								// run length is the hit depth in voxel units minus the margin:
-								// midZ at half of voxelDepth with extent 27 gives 13.5 - 1.9 =
-								// 11.6, ceiling 12, so layers 0..11 are marked. The count must
-								// stay at most voxelExtent or the index leaves the array.
-								for (; layeredIndex <= Math.Ceiling(midZ / voxelDepth * detailedVoxelSize - fillFront) - 1; layeredIndex++)
+								for (; layeredIndex <= Math.Ceiling(-midZ / voxelDepth * detailedVoxelSize - fillRear) - 1; layeredIndex++)
 								{
-									voxelList[voxelX, voxelY, layeredIndex] = 1;
+									voxelList[orientationMatrixX, voxelY, orientationMatrixZ - layeredIndex] = 1;
+								}
+							}
+							else if (orientationIndex == 2)
+							{
+								// In the left view, pixel columns run along Z, mirrored, and
+								// layers grow from X = 0.
+								orientationMatrixZ = voxelExtent - voxelX - 1;
+								layeredIndex = 0;
+								for (; layeredIndex <= Math.Ceiling(midX / voxelDepth * detailedVoxelSize - fillLeft) - 1; layeredIndex++)
+								{
+									voxelList[layeredIndex, voxelY, orientationMatrixZ] = 1;
+								}
+							}
+							else if (orientationIndex == 3)
+							{
+								orientationMatrixX = voxelExtent - 1;
+								layeredIndex = 0;
+								for (; layeredIndex <= Math.Ceiling(-midX / voxelDepth * detailedVoxelSize - fillRight) - 1; layeredIndex++)
+								{
+									voxelList[orientationMatrixX - layeredIndex, voxelY, voxelX] = 1;
+								}
+							}
+							else if (orientationIndex == 4)
+							{
+								// Top-view layers run downward from the highest Y slice, with
+								// pixel rows mapping to Z.
+								int orientationMatrixY = voxelExtent - 1;
+								layeredIndex = 0;
+								for (; layeredIndex <= Math.Ceiling(-midY / voxelDepth * detailedVoxelSize - fillTop) - 1; layeredIndex++)
+								{
+									voxelList[voxelX, orientationMatrixY - layeredIndex, voxelY] = 1;
 								}
 							}
 							else
 							{
-								int orientationMatrixX = 0;
-								int orientationMatrixZ = 0;
-								if (orientationIndex == 1)
+								// In the bottom view, pixel rows map to mirrored Z, and layers
+								// grow from Y = 0.
+								orientationMatrixZ = voxelExtent - voxelY - 1;
+								layeredIndex = 0;
+								for (; layeredIndex <= Math.Ceiling(midY / voxelDepth * detailedVoxelSize - fillBottom) - 1; layeredIndex++)
 								{
-									// The rear view sees X mirrored, so pixel column voxelX maps
-									// to grid column voxelExtent - voxelX - 1, and layers run
-									// inward from the last Z slice.
-									orientationMatrixX = voxelExtent - voxelX - 1;
-									orientationMatrixZ = voxelExtent - 1;
-									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling(-midZ / voxelDepth * detailedVoxelSize - fillRear) - 1; layeredIndex++)
-									{
-										voxelList[orientationMatrixX, voxelY, orientationMatrixZ - layeredIndex] = 1;
-									}
-								}
-								else if (orientationIndex == 2)
-								{
-									// In the left view, pixel columns run along Z, mirrored, and
-									// layers grow from X = 0.
-									orientationMatrixZ = voxelExtent - voxelX - 1;
-									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling(midX / voxelDepth * detailedVoxelSize - fillLeft) - 1; layeredIndex++)
-									{
-										voxelList[layeredIndex, voxelY, orientationMatrixZ] = 1;
-									}
-								}
-								else if (orientationIndex == 3)
-								{
-									orientationMatrixX = voxelExtent - 1;
-									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling(-midX / voxelDepth * detailedVoxelSize - fillRight) - 1; layeredIndex++)
-									{
-										voxelList[orientationMatrixX - layeredIndex, voxelY, voxelX] = 1;
-									}
-								}
-								else if (orientationIndex == 4)
-								{
-									// Top-view layers run downward from the highest Y slice, with
-									// pixel rows mapping to Z.
-									int orientationMatrixY = voxelExtent - 1;
-									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling(-midY / voxelDepth * detailedVoxelSize - fillTop) - 1; layeredIndex++)
-									{
-										voxelList[voxelX, orientationMatrixY - layeredIndex, voxelY] = 1;
-									}
-								}
-								else
-								{
-									// In the bottom view, pixel rows map to mirrored Z, and layers
-									// grow from Y = 0.
-									orientationMatrixZ = voxelExtent - voxelY - 1;
-									layeredIndex = 0;
-									for (; layeredIndex <= Math.Ceiling(midY / voxelDepth * detailedVoxelSize - fillBottom) - 1; layeredIndex++)
-									{
-										voxelList[voxelX, layeredIndex, orientationMatrixZ] = 1;
-									}
+									voxelList[voxelX, layeredIndex, orientationMatrixZ] = 1;
 								}
 							}
 						}
 					}
 				}
 			}
-			catch (Exception)
-			{
-				throw;
-			}
 		}
 		
 		//Set the CSGShape voxels to show the matrix.
 		private void SetVoxels(ref int[,,] voxelList, int voxelShapeWidth, int voxelShapeHeight, int voxelShapeDepth, ref CSGShape voxelShape)
 		{
-			try
+			CSGVectorLong chunkPosition = default(CSGVectorLong);
+			CSGVectorLong minDims = default(CSGVectorLong);
+			int voxelX = 0;
+			CSGVectorLong startingPosition = default(CSGVectorLong);
+			
+			// The grid is centered on the origin, minus half its width. The added constant
+			// keeps minDims positive for any int grid size, so the % 16 below yields 0..15.
+			minDims.X = -voxelShapeWidth / 2 + SharedConstants.CSGVoxelShapePointOffset;
+			minDims.Y = -voxelShapeHeight / 2 + SharedConstants.CSGVoxelShapePointOffset;
+			minDims.Z = -voxelShapeDepth / 2 + SharedConstants.CSGVoxelShapePointOffset;
+			
+			// startingPosition is 0 or negative, so the first chunk begins before index 0 and
+			// chunk origins land on multiples of 16 in shape coordinates. For width 27,
+			// minDims.X % 16 is 3, so scanning starts at -3.
+			startingPosition.X = -(minDims.X % SharedConstants.CSGChunkSize);
+			startingPosition.Y = -(minDims.Y % SharedConstants.CSGChunkSize);
+			startingPosition.Z = -(minDims.Z % SharedConstants.CSGChunkSize);
+			
+			for (voxelX = startingPosition.X; voxelX <= voxelShapeWidth - 1; voxelX += SharedConstants.CSGChunkSize)
 			{
-				CSGVectorLong chunkPosition = default(CSGVectorLong);
-				CSGVectorLong minDims = default(CSGVectorLong);
-				int voxelX = 0;
-				CSGVectorLong startingPosition = default(CSGVectorLong);
-				
-				// The grid is centered on the origin, minus half its width. The added constant
-				// keeps minDims positive for any int grid size, so the % 16 below yields 0..15.
-				minDims.X = -voxelShapeWidth / 2 + SharedConstants.CSGVoxelShapePointOffset;
-				minDims.Y = -voxelShapeHeight / 2 + SharedConstants.CSGVoxelShapePointOffset;
-				minDims.Z = -voxelShapeDepth / 2 + SharedConstants.CSGVoxelShapePointOffset;
-				
-				// startingPosition is 0 or negative, so the first chunk begins before index 0 and
-				// chunk origins land on multiples of 16 in shape coordinates. For width 27,
-				// minDims.X % 16 is 3, so scanning starts at -3.
-				startingPosition.X = -(minDims.X % SharedConstants.CSGChunkSize);
-				startingPosition.Y = -(minDims.Y % SharedConstants.CSGChunkSize);
-				startingPosition.Z = -(minDims.Z % SharedConstants.CSGChunkSize);
-				
-				for (voxelX = startingPosition.X; voxelX <= voxelShapeWidth - 1; voxelX += SharedConstants.CSGChunkSize)
+				int voxelY = 0;
+				for (voxelY = startingPosition.Y; voxelY <= voxelShapeHeight - 1; voxelY += SharedConstants.CSGChunkSize)
 				{
-					int voxelY = 0;
-					for (voxelY = startingPosition.Y; voxelY <= voxelShapeHeight - 1; voxelY += SharedConstants.CSGChunkSize)
+					int voxelZ = 0;
+					for (voxelZ = startingPosition.Z; voxelZ <= voxelShapeDepth - 1; voxelZ += SharedConstants.CSGChunkSize)
 					{
-						int voxelZ = 0;
-						for (voxelZ = startingPosition.Z; voxelZ <= voxelShapeDepth - 1; voxelZ += SharedConstants.CSGChunkSize)
+						// The first pass only tests for a solid cell, so GetVoxelChunk is
+						// never called for a chunk that would stay empty.
+						bool voxelFoundInChunk = false;
+						int loopVoxelEndX = voxelX + SharedConstants.CSGChunkMax;
+						if (loopVoxelEndX > voxelShapeWidth - 1)
 						{
-							// The first pass only tests for a solid cell, so GetVoxelChunk is
-							// never called for a chunk that would stay empty.
-							bool voxelFoundInChunk = false;
-							int loopVoxelEndX = voxelX + SharedConstants.CSGChunkMax;
-							if (loopVoxelEndX > voxelShapeWidth - 1)
-							{
-								loopVoxelEndX = voxelShapeWidth - 1;
-							}
-							int loopVoxelEndY = voxelY + SharedConstants.CSGChunkMax;
-							if (loopVoxelEndY > voxelShapeHeight - 1)
-							{
-								loopVoxelEndY = voxelShapeHeight - 1;
-							}
-							int loopVoxelEndZ = voxelZ + SharedConstants.CSGChunkMax;
-							if (loopVoxelEndZ > voxelShapeDepth - 1)
-							{
-								loopVoxelEndZ = voxelShapeDepth - 1;
-							}
-							
-							int loopVoxelX = 0;
-							int loopVoxelY = 0;
-							int loopVoxelZ = 0;
+							loopVoxelEndX = voxelShapeWidth - 1;
+						}
+						int loopVoxelEndY = voxelY + SharedConstants.CSGChunkMax;
+						if (loopVoxelEndY > voxelShapeHeight - 1)
+						{
+							loopVoxelEndY = voxelShapeHeight - 1;
+						}
+						int loopVoxelEndZ = voxelZ + SharedConstants.CSGChunkMax;
+						if (loopVoxelEndZ > voxelShapeDepth - 1)
+						{
+							loopVoxelEndZ = voxelShapeDepth - 1;
+						}
+						
+						int loopVoxelX = 0;
+						int loopVoxelY = 0;
+						int loopVoxelZ = 0;
 
-							for (loopVoxelX = voxelX; loopVoxelX <= loopVoxelEndX; loopVoxelX++)
+						for (loopVoxelX = voxelX; loopVoxelX <= loopVoxelEndX; loopVoxelX++)
+						{
+							for (loopVoxelY = voxelY; loopVoxelY <= loopVoxelEndY; loopVoxelY++)
 							{
-								for (loopVoxelY = voxelY; loopVoxelY <= loopVoxelEndY; loopVoxelY++)
+								for (loopVoxelZ = voxelZ; loopVoxelZ <= loopVoxelEndZ; loopVoxelZ++)
 								{
-									for (loopVoxelZ = voxelZ; loopVoxelZ <= loopVoxelEndZ; loopVoxelZ++)
+									// The sign tests must sit left of && so that the negative
+									// indices of the first partial chunk are never read.
+									if (loopVoxelX >= 0 & loopVoxelY >= 0 & loopVoxelZ >= 0 && voxelList[loopVoxelX, loopVoxelY, loopVoxelZ] == 0)
 									{
-										// The sign tests must sit left of && so that the negative
-										// indices of the first partial chunk are never read.
-										if (loopVoxelX >= 0 & loopVoxelY >= 0 & loopVoxelZ >= 0 && voxelList[loopVoxelX, loopVoxelY, loopVoxelZ] == 0)
-										{
-											voxelFoundInChunk = true;
-											break;
-										}
-									}
-									if (voxelFoundInChunk)
-									{
+										voxelFoundInChunk = true;
 										break;
 									}
 								}
@@ -763,31 +749,35 @@ namespace Avanti
 									break;
 								}
 							}
-							
 							if (voxelFoundInChunk)
 							{
-								// This is the chunk origin in shape coordinates, always a multiple
-								// of 16.
-								chunkPosition.X = voxelX + minDims.X;
-								chunkPosition.Y = voxelY + minDims.Y;
-								chunkPosition.Z = voxelZ + minDims.Z;
-								CSGVoxelChunk voxelChunk = voxelShape.i_VoxelShape.GetVoxelChunk(ref chunkPosition);
-								for (loopVoxelX = voxelX; loopVoxelX <= loopVoxelEndX; loopVoxelX++)
+								break;
+							}
+						}
+						
+						if (voxelFoundInChunk)
+						{
+							// This is the chunk origin in shape coordinates, always a multiple
+							// of 16.
+							chunkPosition.X = voxelX + minDims.X;
+							chunkPosition.Y = voxelY + minDims.Y;
+							chunkPosition.Z = voxelZ + minDims.Z;
+							CSGVoxelChunk voxelChunk = voxelShape.i_VoxelShape.GetVoxelChunk(ref chunkPosition);
+							for (loopVoxelX = voxelX; loopVoxelX <= loopVoxelEndX; loopVoxelX++)
+							{
+								for (loopVoxelY = voxelY; loopVoxelY <= loopVoxelEndY; loopVoxelY++)
 								{
-									for (loopVoxelY = voxelY; loopVoxelY <= loopVoxelEndY; loopVoxelY++)
+									for (loopVoxelZ = voxelZ; loopVoxelZ <= loopVoxelEndZ; loopVoxelZ++)
 									{
-										for (loopVoxelZ = voxelZ; loopVoxelZ <= loopVoxelEndZ; loopVoxelZ++)
+										if (loopVoxelX >= 0 & loopVoxelY >= 0 & loopVoxelZ >= 0 && voxelList[loopVoxelX, loopVoxelY, loopVoxelZ] == 0)
 										{
-											if (loopVoxelX >= 0 & loopVoxelY >= 0 & loopVoxelZ >= 0 && voxelList[loopVoxelX, loopVoxelY, loopVoxelZ] == 0)
-											{
-												// This gives the local offset inside the chunk,
-												// 0..15. Subtraction binds before &, so index 0 with
-												// startingPosition -3 gives 3.
-												chunkPosition.X = loopVoxelX - startingPosition.X & SharedConstants.CSGChunkMax;
-												chunkPosition.Y = loopVoxelY - startingPosition.Y & SharedConstants.CSGChunkMax;
-												chunkPosition.Z = loopVoxelZ - startingPosition.Z & SharedConstants.CSGChunkMax;
-												voxelChunk.InitializeVoxelDetails(ref chunkPosition, 32, this.currentBlockID);
-											}
+											// This gives the local offset inside the chunk,
+											// 0..15. Subtraction binds before &, so index 0 with
+											// startingPosition -3 gives 3.
+											chunkPosition.X = loopVoxelX - startingPosition.X & SharedConstants.CSGChunkMax;
+											chunkPosition.Y = loopVoxelY - startingPosition.Y & SharedConstants.CSGChunkMax;
+											chunkPosition.Z = loopVoxelZ - startingPosition.Z & SharedConstants.CSGChunkMax;
+											voxelChunk.InitializeVoxelDetails(ref chunkPosition, 32, this.currentBlockID);
 										}
 									}
 								}
@@ -795,10 +785,6 @@ namespace Avanti
 						}
 					}
 				}
-			}
-			catch (Exception)
-			{
-				throw;
 			}
 		}
 		#endregion
@@ -824,39 +810,32 @@ namespace Avanti
 		//Build the 3D voxeled object.
 		private void uiBuildButton_Click(object sender, EventArgs e)
 		{
-			try
-			{
-				int viewportX = 0;
-				int viewportY = 0;
-				int viewportWidth = 0;
-				int viewportHeight = 0;
-				int[,,] voxelList = null;
-				
-				// The view width is the voxel extent SetupForm chose. The grid is a cube, so 27
-				// gives 27^3 = 19,683 cells.
-				this.uiSamplingViewport.GetViewDimensions(0, ref viewportX, ref viewportY, ref viewportWidth, ref viewportHeight);
-				
-				//Create the voxeled version of the CSGShape.
-				voxelList = new int[viewportWidth,viewportWidth,viewportWidth];
-				//Fill the highlight walls we see in render and then render out the matrix.
-				this.IdentifyVoxels(ref voxelList, viewportWidth, 1.9f, 1.9f, 1.9f, 1.9f, 1.9f, 1.9f);
-				
-				//Set up the result shape.
-				this.resultShape.Clear();
-				this.resultShape.i_InitializeVoxels();
-				Minecraft.InitializeMinecraftMaterial(this.resultShape);
-				this.SetVoxels(ref voxelList, viewportWidth, viewportWidth, viewportWidth, ref this.resultShape);
-				this.resultShape.RepresentativeEntityType = CSGEntityType.cCSGEntityShape;
-				
-				//Set up the result viewport.
-				this.uiResultViewport.ZoomExtents(1);
-				this.uiResultViewport.RenderAllViews();
-				this.uiResultViewport.RenderAllViews();
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			int viewportX = 0;
+			int viewportY = 0;
+			int viewportWidth = 0;
+			int viewportHeight = 0;
+			int[,,] voxelList = null;
+			
+			// The view width is the voxel extent SetupForm chose. The grid is a cube, so 27
+			// gives 27^3 = 19,683 cells.
+			this.uiSamplingViewport.GetViewDimensions(0, ref viewportX, ref viewportY, ref viewportWidth, ref viewportHeight);
+			
+			//Create the voxeled version of the CSGShape.
+			voxelList = new int[viewportWidth,viewportWidth,viewportWidth];
+			//Fill the highlight walls we see in render and then render out the matrix.
+			this.IdentifyVoxels(ref voxelList, viewportWidth, 1.9f, 1.9f, 1.9f, 1.9f, 1.9f, 1.9f);
+			
+			//Set up the result shape.
+			this.resultShape.Clear();
+			this.resultShape.i_InitializeVoxels();
+			Minecraft.InitializeMinecraftMaterial(this.resultShape);
+			this.SetVoxels(ref voxelList, viewportWidth, viewportWidth, viewportWidth, ref this.resultShape);
+			this.resultShape.RepresentativeEntityType = CSGEntityType.cCSGEntityShape;
+			
+			//Set up the result viewport.
+			this.uiResultViewport.ZoomExtents(1);
+			this.uiResultViewport.RenderAllViews();
+			this.uiResultViewport.RenderAllViews();
 		}
 		
 		//Close the form without choosing to save anything.
@@ -868,52 +847,45 @@ namespace Avanti
 		//Handle the action of the main ToolStrip.
 		private void uiMainToolStripButton_Click(object sender, EventArgs e)
 		{
-			try
+			ToolStripItem toolstripButton = (ToolStripItem) sender;
+			// Tags set in InitializeComponent select the case, and an unknown tag does
+			// nothing.
+			switch (toolstripButton.Tag.ToString())
 			{
-				ToolStripItem toolstripButton = (ToolStripItem) sender;
-				// Tags set in InitializeComponent select the case, and an unknown tag does
-				// nothing.
-				switch (toolstripButton.Tag.ToString())
+				// Orbit, Pan and Zoom uncheck each other by hand; ZoomExtents has no check
+				// state.
+				case "Orbit":
 				{
-					// Orbit, Pan and Zoom uncheck each other by hand; ZoomExtents has no check
-					// state.
-					case "Orbit":
-					{
-						this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
-						this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
-						this.uiMainToolStripPanButton.Checked = false;
-						this.uiMainToolStripZoomButton.Checked = false;
-						break;
-					}
-					case "Pan":
-					{
-						this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyPan;
-						this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyPan;
-						this.uiMainToolStripOrbitButton.Checked = false;
-						this.uiMainToolStripZoomButton.Checked = false;
-						break;
-					}
-					case "Zoom":
-					{
-						this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyZoom;
-						this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyZoom;
-						this.uiMainToolStripOrbitButton.Checked = false;
-						this.uiMainToolStripPanButton.Checked = false;
-						break;
-					}
-					case "ZoomExtents":
-					{
-						this.uiSourceViewport.ZoomExtents(1);
-						this.uiSourceViewport.RenderAllViews();
-						this.uiResultViewport.ZoomExtents(1);
-						this.uiResultViewport.RenderAllViews();
-						break;
-					}
+					this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
+					this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyOrbit;
+					this.uiMainToolStripPanButton.Checked = false;
+					this.uiMainToolStripZoomButton.Checked = false;
+					break;
 				}
-			}
-			catch (Exception)
-			{
-				throw;
+				case "Pan":
+				{
+					this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyPan;
+					this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyPan;
+					this.uiMainToolStripOrbitButton.Checked = false;
+					this.uiMainToolStripZoomButton.Checked = false;
+					break;
+				}
+				case "Zoom":
+				{
+					this.uiSourceViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyZoom;
+					this.uiResultViewport.NavigationMode = CVPNavigationMode.CVPNavigationModeEasyZoom;
+					this.uiMainToolStripOrbitButton.Checked = false;
+					this.uiMainToolStripPanButton.Checked = false;
+					break;
+				}
+				case "ZoomExtents":
+				{
+					this.uiSourceViewport.ZoomExtents(1);
+					this.uiSourceViewport.RenderAllViews();
+					this.uiResultViewport.ZoomExtents(1);
+					this.uiResultViewport.RenderAllViews();
+					break;
+				}
 			}
 		}
 		
