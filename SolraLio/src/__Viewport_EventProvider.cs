@@ -27,13 +27,12 @@ namespace SolraLio {
         
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-                        // FindConnectionPoint takes the interface ID by ref, so it is held in a
-                        // local. The byte-array Guid constructor needs exactly 16 bytes.
-                        System.Guid tmp = new System.Guid(new byte[] {12,13,226,148,178,215,69,75,145,235,107,131,97,14,62,69});
+            // FindConnectionPoint takes the interface ID by ref, so it is held in a local.
+            System.Guid tmp = typeof(__Viewport).GUID;
             // The ComTypes declaration turns a failing HRESULT into an exception. In that case
             // m_ConnectionPoint stays null, and the next add runs Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // Init is only reached while m_ConnectionPoint is null. The list is created here
             // together with it, so both fields are set or null at the same time.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
