@@ -51,11 +51,11 @@ namespace Avanti
         /// Empty registry slots are skipped, so gaps between numbered values do not add blank
         /// items.
         /// </summary>
-        private void LoadMRUList() { for (int index = 0; index < maximumMRUEntries; index++) { string entry = Convert.ToString(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Ambient\Avanti", mruKey + index, string.Empty)); if (!string.IsNullOrEmpty(entry)) { recentItems.Add(new RecentItemsPropertySet { Label = GetMenuTitle(entry), LabelDescription = GetMenuTag(entry), Pinned = GetMenuPinned(entry) }); } } }
+        private void LoadMRUList() { for (int index = 0; index < maximumMRUEntries; index++) { string entry = Convert.ToString(Registry.GetValue(SharedConstants.CSGApplicationRegistryKey, mruKey + index, string.Empty)); if (!string.IsNullOrEmpty(entry)) { recentItems.Add(new RecentItemsPropertySet { Label = GetMenuTitle(entry), LabelDescription = GetMenuTag(entry), Pinned = GetMenuPinned(entry) }); } } }
         /// <summary>
         /// Every slot up to the maximum is cleared first so that slots beyond the current count do
         /// not keep stale entries after a removal.
         /// </summary>
-        private void SaveMRUList() { for (int index = 0; index < maximumMRUEntries; index++) { if (Convert.ToString(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Ambient\Avanti", mruKey + index, string.Empty)).Length > 0) { Registry.SetValue(@"HKEY_CURRENT_USER\Software\Ambient\Avanti", mruKey + index, string.Empty); } } for (int index = 0; index < recentItems.Count; index++) { if (recentItems[index].Pinned) { Registry.SetValue(@"HKEY_CURRENT_USER\Software\Ambient\Avanti", mruKey + index, "T" + recentItems[index].LabelDescription); } else { Registry.SetValue(@"HKEY_CURRENT_USER\Software\Ambient\Avanti", mruKey + index, "F" + recentItems[index].LabelDescription); } } }
+        private void SaveMRUList() { for (int index = 0; index < maximumMRUEntries; index++) { if (Convert.ToString(Registry.GetValue(SharedConstants.CSGApplicationRegistryKey, mruKey + index, string.Empty)).Length > 0) { Registry.SetValue(SharedConstants.CSGApplicationRegistryKey, mruKey + index, string.Empty); } } for (int index = 0; index < recentItems.Count; index++) { if (recentItems[index].Pinned) { Registry.SetValue(SharedConstants.CSGApplicationRegistryKey, mruKey + index, "T" + recentItems[index].LabelDescription); } else { Registry.SetValue(SharedConstants.CSGApplicationRegistryKey, mruKey + index, "F" + recentItems[index].LabelDescription); } } }
     }
 }

@@ -17,10 +17,10 @@ namespace Avanti
         public void CopyToClipboard()
         {
             DataFormats.Format VoxelSetFormat = DataFormats.GetFormat(typeof(VoxelSet).FullName);
-            IDataObject Serializer = new DataObject();
-            Serializer.SetData(VoxelSetFormat.Name, false, this);
+            IDataObject VoxelSetData = new DataObject();
+            VoxelSetData.SetData(VoxelSetFormat.Name, false, this);
 
-            Clipboard.SetDataObject(Serializer, false);
+            Clipboard.SetDataObject(VoxelSetData, false);
         }
     }
 }
